@@ -1,0 +1,11 @@
+namespace Agricola.Extensions
+{
+    internal class Unit
+    {
+        private Unit()
+        {
+        }
+
+        public static Unit Value { get; } = new Unit();
+    }
+}

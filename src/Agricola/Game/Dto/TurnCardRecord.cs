@@ -1,0 +1,8 @@
+namespace Agricola.Game.Dto
+{
+    class TurnCardRecord
+    {
+        public int Turn { get; set; }
+        public CardRecord Card { get; set; }
+    }
+}

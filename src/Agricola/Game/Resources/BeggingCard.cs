@@ -1,0 +1,10 @@
+namespace Agricola.Game.Resources
+{
+    class BeggingCard : Card
+    {
+        public BeggingCard() 
+        {
+            Type = CardType.Begging;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Agricola.Game
+{
+    public enum PlayerNames
+    {
+        Player,
+    }
+}

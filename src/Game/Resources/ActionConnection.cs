@@ -1,0 +1,11 @@
+namespace Agricola.Game.Resources
+{
+    public enum ActionConnection
+    {
+        And = 0,
+
+        Or = 1,
+
+        AndOr = 2,
+    }
+}

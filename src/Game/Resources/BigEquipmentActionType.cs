@@ -1,0 +1,8 @@
+namespace Agricola.Game.Resources
+{
+    public enum BigEquipmentActionType
+    {
+        Bake = 0,
+        PutResources = 1,
+    }
+}

@@ -1,0 +1,10 @@
+namespace Agricola.GameAI
+{
+    public enum AINames
+    {
+        Random,
+        MinMax,
+        MonteCarlo,
+        Strategy
+    }
+}

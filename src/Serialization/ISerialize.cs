@@ -1,0 +1,7 @@
+namespace Agricola.Serialization
+{
+    interface ISerialize<T>
+    {
+        T Serialize();
+    }
+}
