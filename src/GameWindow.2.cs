@@ -1,5 +1,3 @@
-using Agricola.Game.Card;
-using Agricola.Game.Players;
 using Agricola.Game.Resources;
 using Agricola.GraphicTools;
 using System;
@@ -1270,7 +1268,7 @@ namespace Agricola
             PLayersSmallEquipment7.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment7.BackgroundImage");
             PLayersSmallEquipment7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment7.CardRecord = null;
-            PLayersSmallEquipment7.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment7.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment7.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment7.HideFocus = null;
             PLayersSmallEquipment7.Index = 7;
@@ -1289,7 +1287,7 @@ namespace Agricola
             PLayersBigEquipment7.BackgroundImage = Properties.Resources.BaseCard;
             PLayersBigEquipment7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment7.CardRecord = null;
-            PLayersBigEquipment7.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment7.CardType = CardType.BigEquipment;
             PLayersBigEquipment7.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment7.HideFocus = null;
             PLayersBigEquipment7.Index = 7;
@@ -1309,7 +1307,7 @@ namespace Agricola
             PLayersBigEquipment6.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment6.BackgroundImage");
             PLayersBigEquipment6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment6.CardRecord = null;
-            PLayersBigEquipment6.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment6.CardType = CardType.BigEquipment;
             PLayersBigEquipment6.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment6.HideFocus = null;
             PLayersBigEquipment6.Index = 6;
@@ -1328,7 +1326,7 @@ namespace Agricola
             PLayersBigEquipment1.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment1.BackgroundImage");
             PLayersBigEquipment1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment1.CardRecord = null;
-            PLayersBigEquipment1.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment1.CardType = CardType.BigEquipment;
             PLayersBigEquipment1.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment1.HideFocus = null;
             PLayersBigEquipment1.Index = 1;
@@ -1347,7 +1345,7 @@ namespace Agricola
             PLayersBigEquipment2.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment2.BackgroundImage");
             PLayersBigEquipment2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment2.CardRecord = null;
-            PLayersBigEquipment2.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment2.CardType = CardType.BigEquipment;
             PLayersBigEquipment2.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment2.HideFocus = null;
             PLayersBigEquipment2.Index = 2;
@@ -1366,7 +1364,7 @@ namespace Agricola
             PLayersBigEquipment3.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment3.BackgroundImage");
             PLayersBigEquipment3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment3.CardRecord = null;
-            PLayersBigEquipment3.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment3.CardType = CardType.BigEquipment;
             PLayersBigEquipment3.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment3.HideFocus = null;
             PLayersBigEquipment3.Index = 3;
@@ -1385,7 +1383,7 @@ namespace Agricola
             PLayersBigEquipment4.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment4.BackgroundImage");
             PLayersBigEquipment4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment4.CardRecord = null;
-            PLayersBigEquipment4.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment4.CardType = CardType.BigEquipment;
             PLayersBigEquipment4.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment4.HideFocus = null;
             PLayersBigEquipment4.Index = 4;
@@ -1404,7 +1402,7 @@ namespace Agricola
             PLayersBigEquipment5.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersBigEquipment5.BackgroundImage");
             PLayersBigEquipment5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersBigEquipment5.CardRecord = null;
-            PLayersBigEquipment5.CardType = Game.Resources.CardType.BigEquipment;
+            PLayersBigEquipment5.CardType = CardType.BigEquipment;
             PLayersBigEquipment5.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersBigEquipment5.HideFocus = null;
             PLayersBigEquipment5.Index = 5;
@@ -1423,7 +1421,7 @@ namespace Agricola
             PLayersProfession7.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession7.BackgroundImage");
             PLayersProfession7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession7.CardRecord = null;
-            PLayersProfession7.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession7.CardType = CardType.Profession;
             PLayersProfession7.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession7.HideFocus = null;
             PLayersProfession7.Index = 7;
@@ -1442,7 +1440,7 @@ namespace Agricola
             PLayersProfession6.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession6.BackgroundImage");
             PLayersProfession6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession6.CardRecord = null;
-            PLayersProfession6.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession6.CardType = CardType.Profession;
             PLayersProfession6.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession6.HideFocus = null;
             PLayersProfession6.Index = 6;
@@ -1461,7 +1459,7 @@ namespace Agricola
             PLayersProfession5.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession5.BackgroundImage");
             PLayersProfession5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession5.CardRecord = null;
-            PLayersProfession5.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession5.CardType = CardType.Profession;
             PLayersProfession5.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession5.HideFocus = null;
             PLayersProfession5.Index = 5;
@@ -1480,7 +1478,7 @@ namespace Agricola
             PLayersSmallEquipment6.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment6.BackgroundImage");
             PLayersSmallEquipment6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment6.CardRecord = null;
-            PLayersSmallEquipment6.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment6.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment6.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment6.HideFocus = null;
             PLayersSmallEquipment6.Index = 6;
@@ -1499,7 +1497,7 @@ namespace Agricola
             PLayersProfession1.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession1.BackgroundImage");
             PLayersProfession1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession1.CardRecord = null;
-            PLayersProfession1.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession1.CardType = CardType.Profession;
             PLayersProfession1.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession1.HideFocus = null;
             PLayersProfession1.Index = 1;
@@ -1518,7 +1516,7 @@ namespace Agricola
             PLayersSmallEquipment1.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment1.BackgroundImage");
             PLayersSmallEquipment1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment1.CardRecord = null;
-            PLayersSmallEquipment1.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment1.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment1.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment1.HideFocus = null;
             PLayersSmallEquipment1.Index = 1;
@@ -1537,7 +1535,7 @@ namespace Agricola
             PLayersProfession2.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession2.BackgroundImage");
             PLayersProfession2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession2.CardRecord = null;
-            PLayersProfession2.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession2.CardType = CardType.Profession;
             PLayersProfession2.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession2.HideFocus = null;
             PLayersProfession2.Index = 2;
@@ -1556,7 +1554,7 @@ namespace Agricola
             PLayersSmallEquipment2.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment2.BackgroundImage");
             PLayersSmallEquipment2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment2.CardRecord = null;
-            PLayersSmallEquipment2.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment2.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment2.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment2.HideFocus = null;
             PLayersSmallEquipment2.Index = 2;
@@ -1575,7 +1573,7 @@ namespace Agricola
             PLayersProfession3.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession3.BackgroundImage");
             PLayersProfession3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession3.CardRecord = null;
-            PLayersProfession3.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession3.CardType = CardType.Profession;
             PLayersProfession3.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession3.HideFocus = null;
             PLayersProfession3.Index = 3;
@@ -1594,7 +1592,7 @@ namespace Agricola
             PLayersSmallEquipment3.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment3.BackgroundImage");
             PLayersSmallEquipment3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment3.CardRecord = null;
-            PLayersSmallEquipment3.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment3.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment3.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment3.HideFocus = null;
             PLayersSmallEquipment3.Index = 3;
@@ -1613,7 +1611,7 @@ namespace Agricola
             PLayersProfession4.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersProfession4.BackgroundImage");
             PLayersProfession4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersProfession4.CardRecord = null;
-            PLayersProfession4.CardType = Game.Resources.CardType.Profession;
+            PLayersProfession4.CardType = CardType.Profession;
             PLayersProfession4.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersProfession4.HideFocus = null;
             PLayersProfession4.Index = 4;
@@ -1632,7 +1630,7 @@ namespace Agricola
             PLayersSmallEquipment4.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment4.BackgroundImage");
             PLayersSmallEquipment4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment4.CardRecord = null;
-            PLayersSmallEquipment4.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment4.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment4.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment4.HideFocus = null;
             PLayersSmallEquipment4.Index = 4;
@@ -1651,7 +1649,7 @@ namespace Agricola
             PLayersSmallEquipment5.BackgroundImage = (System.Drawing.Image)resources.GetObject("PLayersSmallEquipment5.BackgroundImage");
             PLayersSmallEquipment5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PLayersSmallEquipment5.CardRecord = null;
-            PLayersSmallEquipment5.CardType = Game.Resources.CardType.SmallEquipment;
+            PLayersSmallEquipment5.CardType = CardType.SmallEquipment;
             PLayersSmallEquipment5.Cursor = System.Windows.Forms.Cursors.Hand;
             PLayersSmallEquipment5.HideFocus = null;
             PLayersSmallEquipment5.Index = 5;
@@ -1670,7 +1668,7 @@ namespace Agricola
             ResourceHolder6.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder6.BackgroundImage");
             ResourceHolder6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder6.CardRecord = null;
-            ResourceHolder6.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder6.CardType = CardType.ResourceHolder;
             ResourceHolder6.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder6.HideFocus = null;
             ResourceHolder6.Index = 6;
@@ -1689,7 +1687,7 @@ namespace Agricola
             ResourceHolder7.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder7.BackgroundImage");
             ResourceHolder7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder7.CardRecord = null;
-            ResourceHolder7.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder7.CardType = CardType.ResourceHolder;
             ResourceHolder7.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder7.HideFocus = null;
             ResourceHolder7.Index = 7;
@@ -1708,7 +1706,7 @@ namespace Agricola
             ResourceHolder5.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder5.BackgroundImage");
             ResourceHolder5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder5.CardRecord = null;
-            ResourceHolder5.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder5.CardType = CardType.ResourceHolder;
             ResourceHolder5.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder5.HideFocus = null;
             ResourceHolder5.Index = 5;
@@ -1727,7 +1725,7 @@ namespace Agricola
             ResourceHolder3.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder3.BackgroundImage");
             ResourceHolder3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder3.CardRecord = null;
-            ResourceHolder3.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder3.CardType = CardType.ResourceHolder;
             ResourceHolder3.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder3.HideFocus = null;
             ResourceHolder3.Index = 3;
@@ -1746,7 +1744,7 @@ namespace Agricola
             ResourceHolder4.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder4.BackgroundImage");
             ResourceHolder4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder4.CardRecord = null;
-            ResourceHolder4.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder4.CardType = CardType.ResourceHolder;
             ResourceHolder4.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder4.HideFocus = null;
             ResourceHolder4.Index = 4;
@@ -1765,7 +1763,7 @@ namespace Agricola
             ResourceHolder1.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder1.BackgroundImage");
             ResourceHolder1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder1.CardRecord = null;
-            ResourceHolder1.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder1.CardType = CardType.ResourceHolder;
             ResourceHolder1.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder1.HideFocus = null;
             ResourceHolder1.Index = 1;
@@ -1784,7 +1782,7 @@ namespace Agricola
             ResourceHolder2.BackgroundImage = (System.Drawing.Image)resources.GetObject("ResourceHolder2.BackgroundImage");
             ResourceHolder2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             ResourceHolder2.CardRecord = null;
-            ResourceHolder2.CardType = Game.Resources.CardType.ResourceHolder;
+            ResourceHolder2.CardType = CardType.ResourceHolder;
             ResourceHolder2.Cursor = System.Windows.Forms.Cursors.Hand;
             ResourceHolder2.HideFocus = null;
             ResourceHolder2.Index = 2;
@@ -1803,7 +1801,7 @@ namespace Agricola
             Field15.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field15.BackgroundImage");
             Field15.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field15.CardRecord = null;
-            Field15.CardType = Game.Resources.CardType.Field;
+            Field15.CardType = CardType.Field;
             Field15.Cursor = System.Windows.Forms.Cursors.Hand;
             Field15.HideFocus = null;
             Field15.Image = (System.Drawing.Image)resources.GetObject("Field15.Image");
@@ -1823,7 +1821,7 @@ namespace Agricola
             Field14.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field14.BackgroundImage");
             Field14.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field14.CardRecord = null;
-            Field14.CardType = Game.Resources.CardType.Field;
+            Field14.CardType = CardType.Field;
             Field14.Cursor = System.Windows.Forms.Cursors.Hand;
             Field14.HideFocus = null;
             Field14.Image = (System.Drawing.Image)resources.GetObject("Field14.Image");
@@ -1843,7 +1841,7 @@ namespace Agricola
             Field13.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field13.BackgroundImage");
             Field13.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field13.CardRecord = null;
-            Field13.CardType = Game.Resources.CardType.Field;
+            Field13.CardType = CardType.Field;
             Field13.Cursor = System.Windows.Forms.Cursors.Hand;
             Field13.HideFocus = null;
             Field13.Image = (System.Drawing.Image)resources.GetObject("Field13.Image");
@@ -1863,7 +1861,7 @@ namespace Agricola
             Field12.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field12.BackgroundImage");
             Field12.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field12.CardRecord = null;
-            Field12.CardType = Game.Resources.CardType.Field;
+            Field12.CardType = CardType.Field;
             Field12.Cursor = System.Windows.Forms.Cursors.Hand;
             Field12.HideFocus = null;
             Field12.Image = (System.Drawing.Image)resources.GetObject("Field12.Image");
@@ -1883,7 +1881,7 @@ namespace Agricola
             Field11.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field11.BackgroundImage");
             Field11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field11.CardRecord = null;
-            Field11.CardType = Game.Resources.CardType.Field;
+            Field11.CardType = CardType.Field;
             Field11.Cursor = System.Windows.Forms.Cursors.Hand;
             Field11.HideFocus = null;
             Field11.Image = (System.Drawing.Image)resources.GetObject("Field11.Image");
@@ -1903,7 +1901,7 @@ namespace Agricola
             Field10.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field10.BackgroundImage");
             Field10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field10.CardRecord = null;
-            Field10.CardType = Game.Resources.CardType.Field;
+            Field10.CardType = CardType.Field;
             Field10.Cursor = System.Windows.Forms.Cursors.Hand;
             Field10.HideFocus = null;
             Field10.Image = (System.Drawing.Image)resources.GetObject("Field10.Image");
@@ -1923,7 +1921,7 @@ namespace Agricola
             Field9.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field9.BackgroundImage");
             Field9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field9.CardRecord = null;
-            Field9.CardType = Game.Resources.CardType.Field;
+            Field9.CardType = CardType.Field;
             Field9.Cursor = System.Windows.Forms.Cursors.Hand;
             Field9.HideFocus = null;
             Field9.Image = (System.Drawing.Image)resources.GetObject("Field9.Image");
@@ -1943,7 +1941,7 @@ namespace Agricola
             Field8.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field8.BackgroundImage");
             Field8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field8.CardRecord = null;
-            Field8.CardType = Game.Resources.CardType.Field;
+            Field8.CardType = CardType.Field;
             Field8.Cursor = System.Windows.Forms.Cursors.Hand;
             Field8.HideFocus = null;
             Field8.Image = (System.Drawing.Image)resources.GetObject("Field8.Image");
@@ -1963,7 +1961,7 @@ namespace Agricola
             Field5.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field5.BackgroundImage");
             Field5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field5.CardRecord = null;
-            Field5.CardType = Game.Resources.CardType.Field;
+            Field5.CardType = CardType.Field;
             Field5.Cursor = System.Windows.Forms.Cursors.Hand;
             Field5.HideFocus = null;
             Field5.Image = (System.Drawing.Image)resources.GetObject("Field5.Image");
@@ -1983,7 +1981,7 @@ namespace Agricola
             Field7.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field7.BackgroundImage");
             Field7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field7.CardRecord = null;
-            Field7.CardType = Game.Resources.CardType.Field;
+            Field7.CardType = CardType.Field;
             Field7.Cursor = System.Windows.Forms.Cursors.Hand;
             Field7.HideFocus = null;
             Field7.Image = (System.Drawing.Image)resources.GetObject("Field7.Image");
@@ -2003,7 +2001,7 @@ namespace Agricola
             Field4.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field4.BackgroundImage");
             Field4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field4.CardRecord = null;
-            Field4.CardType = Game.Resources.CardType.Field;
+            Field4.CardType = CardType.Field;
             Field4.Cursor = System.Windows.Forms.Cursors.Hand;
             Field4.HideFocus = null;
             Field4.Image = (System.Drawing.Image)resources.GetObject("Field4.Image");
@@ -2023,7 +2021,7 @@ namespace Agricola
             Field1.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field1.BackgroundImage");
             Field1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field1.CardRecord = null;
-            Field1.CardType = Game.Resources.CardType.Field;
+            Field1.CardType = CardType.Field;
             Field1.Cursor = System.Windows.Forms.Cursors.Hand;
             Field1.HideFocus = null;
             Field1.Image = Properties.Resources.field;
@@ -2044,7 +2042,7 @@ namespace Agricola
             Field6.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field6.BackgroundImage");
             Field6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field6.CardRecord = null;
-            Field6.CardType = Game.Resources.CardType.Field;
+            Field6.CardType = CardType.Field;
             Field6.Cursor = System.Windows.Forms.Cursors.Hand;
             Field6.HideFocus = null;
             Field6.Image = (System.Drawing.Image)resources.GetObject("Field6.Image");
@@ -2064,7 +2062,7 @@ namespace Agricola
             Field3.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field3.BackgroundImage");
             Field3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field3.CardRecord = null;
-            Field3.CardType = Game.Resources.CardType.Field;
+            Field3.CardType = CardType.Field;
             Field3.Cursor = System.Windows.Forms.Cursors.Hand;
             Field3.HideFocus = null;
             Field3.Image = (System.Drawing.Image)resources.GetObject("Field3.Image");
@@ -2084,7 +2082,7 @@ namespace Agricola
             Field2.BackgroundImage = (System.Drawing.Image)resources.GetObject("Field2.BackgroundImage");
             Field2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             Field2.CardRecord = null;
-            Field2.CardType = Game.Resources.CardType.Field;
+            Field2.CardType = CardType.Field;
             Field2.Cursor = System.Windows.Forms.Cursors.Hand;
             Field2.HideFocus = null;
             Field2.Image = (System.Drawing.Image)resources.GetObject("Field2.Image");
@@ -2104,7 +2102,7 @@ namespace Agricola
             StableCard10.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard10.BackgroundImage");
             StableCard10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard10.CardRecord = null;
-            StableCard10.CardType = Game.Resources.CardType.Action;
+            StableCard10.CardType = CardType.Action;
             StableCard10.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard10.HideFocus = null;
             StableCard10.Index = 16;
@@ -2123,7 +2121,7 @@ namespace Agricola
             StableCard9.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard9.BackgroundImage");
             StableCard9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard9.CardRecord = null;
-            StableCard9.CardType = Game.Resources.CardType.Action;
+            StableCard9.CardType = CardType.Action;
             StableCard9.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard9.HideFocus = null;
             StableCard9.Index = 15;
@@ -2142,7 +2140,7 @@ namespace Agricola
             StableCard8.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard8.BackgroundImage");
             StableCard8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard8.CardRecord = null;
-            StableCard8.CardType = Game.Resources.CardType.Action;
+            StableCard8.CardType = CardType.Action;
             StableCard8.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard8.HideFocus = null;
             StableCard8.Index = 14;
@@ -2161,7 +2159,7 @@ namespace Agricola
             StableCard7.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard7.BackgroundImage");
             StableCard7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard7.CardRecord = null;
-            StableCard7.CardType = Game.Resources.CardType.Action;
+            StableCard7.CardType = CardType.Action;
             StableCard7.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard7.HideFocus = null;
             StableCard7.Index = 13;
@@ -2180,7 +2178,7 @@ namespace Agricola
             BigEquipment10.BackgroundImage = Properties.Resources.BaseCard;
             BigEquipment10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment10.CardRecord = null;
-            BigEquipment10.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment10.CardType = CardType.BigEquipment;
             BigEquipment10.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment10.HideFocus = null;
             BigEquipment10.Index = 10;
@@ -2199,7 +2197,7 @@ namespace Agricola
             BigEquipment9.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment9.BackgroundImage");
             BigEquipment9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment9.CardRecord = null;
-            BigEquipment9.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment9.CardType = CardType.BigEquipment;
             BigEquipment9.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment9.HideFocus = null;
             BigEquipment9.Index = 5;
@@ -2218,7 +2216,7 @@ namespace Agricola
             BigEquipment8.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment8.BackgroundImage");
             BigEquipment8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment8.CardRecord = null;
-            BigEquipment8.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment8.CardType = CardType.BigEquipment;
             BigEquipment8.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment8.HideFocus = null;
             BigEquipment8.Index = 9;
@@ -2237,7 +2235,7 @@ namespace Agricola
             BigEquipment7.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment7.BackgroundImage");
             BigEquipment7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment7.CardRecord = null;
-            BigEquipment7.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment7.CardType = CardType.BigEquipment;
             BigEquipment7.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment7.HideFocus = null;
             BigEquipment7.Index = 4;
@@ -2256,7 +2254,7 @@ namespace Agricola
             BigEquipment6.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment6.BackgroundImage");
             BigEquipment6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment6.CardRecord = null;
-            BigEquipment6.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment6.CardType = CardType.BigEquipment;
             BigEquipment6.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment6.HideFocus = null;
             BigEquipment6.Index = 8;
@@ -2275,7 +2273,7 @@ namespace Agricola
             BigEquipment5.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment5.BackgroundImage");
             BigEquipment5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment5.CardRecord = null;
-            BigEquipment5.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment5.CardType = CardType.BigEquipment;
             BigEquipment5.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment5.HideFocus = null;
             BigEquipment5.Index = 3;
@@ -2294,7 +2292,7 @@ namespace Agricola
             BigEquipment4.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment4.BackgroundImage");
             BigEquipment4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment4.CardRecord = null;
-            BigEquipment4.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment4.CardType = CardType.BigEquipment;
             BigEquipment4.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment4.HideFocus = null;
             BigEquipment4.Index = 7;
@@ -2313,7 +2311,7 @@ namespace Agricola
             BigEquipment2.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment2.BackgroundImage");
             BigEquipment2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment2.CardRecord = null;
-            BigEquipment2.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment2.CardType = CardType.BigEquipment;
             BigEquipment2.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment2.HideFocus = null;
             BigEquipment2.Index = 6;
@@ -2332,7 +2330,7 @@ namespace Agricola
             BigEquipment3.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment3.BackgroundImage");
             BigEquipment3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment3.CardRecord = null;
-            BigEquipment3.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment3.CardType = CardType.BigEquipment;
             BigEquipment3.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment3.HideFocus = null;
             BigEquipment3.Index = 2;
@@ -2351,7 +2349,7 @@ namespace Agricola
             BigEquipment1.BackgroundImage = (System.Drawing.Image)resources.GetObject("BigEquipment1.BackgroundImage");
             BigEquipment1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             BigEquipment1.CardRecord = null;
-            BigEquipment1.CardType = Game.Resources.CardType.BigEquipment;
+            BigEquipment1.CardType = CardType.BigEquipment;
             BigEquipment1.Cursor = System.Windows.Forms.Cursors.Hand;
             BigEquipment1.HideFocus = null;
             BigEquipment1.Index = 1;
@@ -2370,7 +2368,7 @@ namespace Agricola
             RoundCard13.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard13.BackgroundImage");
             RoundCard13.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard13.CardRecord = null;
-            RoundCard13.CardType = Game.Resources.CardType.Action;
+            RoundCard13.CardType = CardType.Action;
             RoundCard13.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard13.HideFocus = null;
             RoundCard13.Index = 29;
@@ -2389,7 +2387,7 @@ namespace Agricola
             RoundCard14.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard14.BackgroundImage");
             RoundCard14.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard14.CardRecord = null;
-            RoundCard14.CardType = Game.Resources.CardType.Action;
+            RoundCard14.CardType = CardType.Action;
             RoundCard14.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard14.HideFocus = null;
             RoundCard14.Index = 30;
@@ -2408,7 +2406,7 @@ namespace Agricola
             RoundCard12.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard12.BackgroundImage");
             RoundCard12.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard12.CardRecord = null;
-            RoundCard12.CardType = Game.Resources.CardType.Action;
+            RoundCard12.CardType = CardType.Action;
             RoundCard12.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard12.HideFocus = null;
             RoundCard12.Index = 28;
@@ -2427,7 +2425,7 @@ namespace Agricola
             RoundCard11.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard11.BackgroundImage");
             RoundCard11.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard11.CardRecord = null;
-            RoundCard11.CardType = Game.Resources.CardType.Action;
+            RoundCard11.CardType = CardType.Action;
             RoundCard11.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard11.HideFocus = null;
             RoundCard11.Index = 27;
@@ -2446,7 +2444,7 @@ namespace Agricola
             RoundCard9.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard9.BackgroundImage");
             RoundCard9.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard9.CardRecord = null;
-            RoundCard9.CardType = Game.Resources.CardType.Action;
+            RoundCard9.CardType = CardType.Action;
             RoundCard9.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard9.HideFocus = null;
             RoundCard9.Index = 25;
@@ -2465,7 +2463,7 @@ namespace Agricola
             RoundCard10.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard10.BackgroundImage");
             RoundCard10.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard10.CardRecord = null;
-            RoundCard10.CardType = Game.Resources.CardType.Action;
+            RoundCard10.CardType = CardType.Action;
             RoundCard10.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard10.HideFocus = null;
             RoundCard10.Index = 26;
@@ -2484,7 +2482,7 @@ namespace Agricola
             RoundCard8.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard8.BackgroundImage");
             RoundCard8.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard8.CardRecord = null;
-            RoundCard8.CardType = Game.Resources.CardType.Action;
+            RoundCard8.CardType = CardType.Action;
             RoundCard8.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard8.HideFocus = null;
             RoundCard8.Index = 24;
@@ -2503,7 +2501,7 @@ namespace Agricola
             RoundCard7.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard7.BackgroundImage");
             RoundCard7.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard7.CardRecord = null;
-            RoundCard7.CardType = Game.Resources.CardType.Action;
+            RoundCard7.CardType = CardType.Action;
             RoundCard7.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard7.HideFocus = null;
             RoundCard7.Index = 23;
@@ -2522,7 +2520,7 @@ namespace Agricola
             RoundCard4.BackgroundImage = Properties.Resources.BaseCard;
             RoundCard4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard4.CardRecord = null;
-            RoundCard4.CardType = Game.Resources.CardType.Action;
+            RoundCard4.CardType = CardType.Action;
             RoundCard4.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard4.HideFocus = null;
             RoundCard4.Index = 20;
@@ -2541,7 +2539,7 @@ namespace Agricola
             RoundCard6.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard6.BackgroundImage");
             RoundCard6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard6.CardRecord = null;
-            RoundCard6.CardType = Game.Resources.CardType.Action;
+            RoundCard6.CardType = CardType.Action;
             RoundCard6.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard6.HideFocus = null;
             RoundCard6.Index = 22;
@@ -2560,7 +2558,7 @@ namespace Agricola
             RoundCard3.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard3.BackgroundImage");
             RoundCard3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard3.CardRecord = null;
-            RoundCard3.CardType = Game.Resources.CardType.Action;
+            RoundCard3.CardType = CardType.Action;
             RoundCard3.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard3.HideFocus = null;
             RoundCard3.Index = 19;
@@ -2579,7 +2577,7 @@ namespace Agricola
             RoundCard5.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard5.BackgroundImage");
             RoundCard5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard5.CardRecord = null;
-            RoundCard5.CardType = Game.Resources.CardType.Action;
+            RoundCard5.CardType = CardType.Action;
             RoundCard5.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard5.HideFocus = null;
             RoundCard5.Index = 21;
@@ -2598,7 +2596,7 @@ namespace Agricola
             RoundCard2.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard2.BackgroundImage");
             RoundCard2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard2.CardRecord = null;
-            RoundCard2.CardType = Game.Resources.CardType.Action;
+            RoundCard2.CardType = CardType.Action;
             RoundCard2.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard2.HideFocus = null;
             RoundCard2.Index = 18;
@@ -2617,7 +2615,7 @@ namespace Agricola
             RoundCard1.BackgroundImage = (System.Drawing.Image)resources.GetObject("RoundCard1.BackgroundImage");
             RoundCard1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             RoundCard1.CardRecord = null;
-            RoundCard1.CardType = Game.Resources.CardType.Action;
+            RoundCard1.CardType = CardType.Action;
             RoundCard1.Cursor = System.Windows.Forms.Cursors.Hand;
             RoundCard1.HideFocus = null;
             RoundCard1.Index = 17;
@@ -2636,7 +2634,7 @@ namespace Agricola
             StableCard6.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard6.BackgroundImage");
             StableCard6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard6.CardRecord = null;
-            StableCard6.CardType = Game.Resources.CardType.Action;
+            StableCard6.CardType = CardType.Action;
             StableCard6.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard6.HideFocus = null;
             StableCard6.Index = 12;
@@ -2655,7 +2653,7 @@ namespace Agricola
             StableCard5.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard5.BackgroundImage");
             StableCard5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard5.CardRecord = null;
-            StableCard5.CardType = Game.Resources.CardType.Action;
+            StableCard5.CardType = CardType.Action;
             StableCard5.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard5.HideFocus = null;
             StableCard5.Index = 11;
@@ -2674,7 +2672,7 @@ namespace Agricola
             StableCard4.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard4.BackgroundImage");
             StableCard4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard4.CardRecord = null;
-            StableCard4.CardType = Game.Resources.CardType.Action;
+            StableCard4.CardType = CardType.Action;
             StableCard4.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard4.HideFocus = null;
             StableCard4.Index = 10;
@@ -2693,7 +2691,7 @@ namespace Agricola
             StableCard3.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard3.BackgroundImage");
             StableCard3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard3.CardRecord = null;
-            StableCard3.CardType = Game.Resources.CardType.Action;
+            StableCard3.CardType = CardType.Action;
             StableCard3.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard3.HideFocus = null;
             StableCard3.Index = 9;
@@ -2712,7 +2710,7 @@ namespace Agricola
             StableCard2.BackgroundImage = (System.Drawing.Image)resources.GetObject("StableCard2.BackgroundImage");
             StableCard2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard2.CardRecord = null;
-            StableCard2.CardType = Game.Resources.CardType.Action;
+            StableCard2.CardType = CardType.Action;
             StableCard2.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard2.HideFocus = null;
             StableCard2.Index = 8;
@@ -2731,7 +2729,7 @@ namespace Agricola
             StableCard1.BackgroundImage = Properties.Resources.wideCard;
             StableCard1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             StableCard1.CardRecord = null;
-            StableCard1.CardType = Game.Resources.CardType.Action;
+            StableCard1.CardType = CardType.Action;
             StableCard1.Cursor = System.Windows.Forms.Cursors.Hand;
             StableCard1.HideFocus = null;
             StableCard1.Index = 7;
@@ -2750,7 +2748,7 @@ namespace Agricola
             PlayerLimitedCard6.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard6.BackgroundImage");
             PlayerLimitedCard6.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard6.CardRecord = null;
-            PlayerLimitedCard6.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard6.CardType = CardType.Action;
             PlayerLimitedCard6.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard6.HideFocus = null;
             PlayerLimitedCard6.Index = 6;
@@ -2769,7 +2767,7 @@ namespace Agricola
             PlayerLimitedCard5.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard5.BackgroundImage");
             PlayerLimitedCard5.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard5.CardRecord = null;
-            PlayerLimitedCard5.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard5.CardType = CardType.Action;
             PlayerLimitedCard5.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard5.HideFocus = null;
             PlayerLimitedCard5.Index = 5;
@@ -2788,7 +2786,7 @@ namespace Agricola
             PlayerLimitedCard4.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard4.BackgroundImage");
             PlayerLimitedCard4.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard4.CardRecord = null;
-            PlayerLimitedCard4.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard4.CardType = CardType.Action;
             PlayerLimitedCard4.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard4.HideFocus = null;
             PlayerLimitedCard4.Index = 4;
@@ -2807,7 +2805,7 @@ namespace Agricola
             PlayerLimitedCard3.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard3.BackgroundImage");
             PlayerLimitedCard3.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard3.CardRecord = null;
-            PlayerLimitedCard3.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard3.CardType = CardType.Action;
             PlayerLimitedCard3.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard3.HideFocus = null;
             PlayerLimitedCard3.Index = 3;
@@ -2826,7 +2824,7 @@ namespace Agricola
             PlayerLimitedCard2.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard2.BackgroundImage");
             PlayerLimitedCard2.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard2.CardRecord = null;
-            PlayerLimitedCard2.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard2.CardType = CardType.Action;
             PlayerLimitedCard2.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard2.HideFocus = null;
             PlayerLimitedCard2.Index = 2;
@@ -2845,7 +2843,7 @@ namespace Agricola
             PlayerLimitedCard1.BackgroundImage = (System.Drawing.Image)resources.GetObject("PlayerLimitedCard1.BackgroundImage");
             PlayerLimitedCard1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             PlayerLimitedCard1.CardRecord = null;
-            PlayerLimitedCard1.CardType = Game.Resources.CardType.Action;
+            PlayerLimitedCard1.CardType = CardType.Action;
             PlayerLimitedCard1.Cursor = System.Windows.Forms.Cursors.Hand;
             PlayerLimitedCard1.HideFocus = null;
             PlayerLimitedCard1.Index = 1;

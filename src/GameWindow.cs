@@ -6,11 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using Agricola.Extensions;
 using Action = System.Action;
-using static Agricola.Game.Players.PlayerBoard;
 using System.Threading;
 using Agricola.GraphicTools;
 using Agricola.Game.Resources;
-using Agricola.Game.Buildings;
+using Card = Agricola.GraphicTools.Card;
 using Agricola.Game;
 using Agricola.Game.Dto;
 

@@ -13,6 +13,7 @@ using System.Windows.Forms;
 using Label = System.Windows.Forms.Label;
 using Card = Agricola.Game.Resources.Card;
 using CardForm = Agricola.GraphicTools.Card;
+using Resources = Agricola.Properties.Resources;
 
 namespace Agricola
 {
@@ -187,7 +188,7 @@ namespace Agricola
 					.GetOrFalse();
 
 				l.Item2.Visible.Match(
-					t => l.Item2.Text = $"{l.Item1} {resource.Value.Quantity.ToInt()}",
+					t => { l.Item2.Text = $"{l.Item1} {resource.Value.Quantity.ToInt()}"; },
 					null);
 			});
 

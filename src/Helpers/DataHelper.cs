@@ -20,7 +20,7 @@ namespace Agricola.Helpers
                 (ActionType.BuildHouse, _ => GetFieldIndexData(player, indexes, FieldType.Dirt)),
                 (ActionType.BuildBarn, _ => GetFieldIndexData(player, indexes, FieldType.Dirt, FieldType.Pasture)),
                 (ActionType.FirstPlayer, _ => GetEmptyData().ToOption()),
-                (ActionType.AddResource, _ => GetEmptyData().ToOption()),
+                (ActionType.AddResource, _ => GetEmptyData().Transform(d => d.ResourceType = new[] { ResourceType.Wood, ResourceType.Clay, ResourceType.Reed, ResourceType.Stone }.RandomVal().GetOrNull()).ToOption()),
                 (ActionType.BuildPlowed, _ => GetFieldIndexData(player, indexes, FieldType.Dirt)),
                 (ActionType.GeneralResource, _ => new ActionData { Resources = card.Resources }.ToOption()),
                 (ActionType.ProfessionCard, _ => GetCardData(player.HandCards.Where(c => c.Type.SafeEquals(CardType.Profession)).AsList(), indexes)),

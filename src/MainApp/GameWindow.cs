@@ -1,9 +1,7 @@
-using Agricola.Controlls;
 using Agricola.Extensions;
 using Agricola.Game;
 using Agricola.Game.Dto;
 using Agricola.Game.Resources;
-using Agricola.Game.States;
 using Agricola.Serialization;
 using System;
 using System.Collections.Generic;

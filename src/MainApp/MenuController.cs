@@ -4,6 +4,7 @@ using Agricola.Game.Dto;
 using Agricola.Menus;
 using Agricola.Serialization;
 using System;
+using System.Collections.Generic;
 using System.Security.Authentication;
 using System.Threading;
 using System.Windows.Forms;
@@ -61,6 +62,13 @@ namespace Agricola
         public static void StartGame(Int32 numberOfplayers = 1, bool setWindow = true)
         {
             var thread = StartGame(_ => Game.GameController.NewGameWithPlayer(numberOfplayers), setWindow);
+            MainForm.Threads.Add(thread);
+            thread.Start();
+        }
+
+        public static void StartGame(List<String> playerNames, bool setWindow = false)
+        {
+            var thread = StartGame(_ => Game.GameController.NewGame(playerNames), setWindow);
             MainForm.Threads.Add(thread);
             thread.Start();
         }

@@ -15,7 +15,7 @@ namespace Agricola
     {
         public static void ProccessCommand(string request)
         {
-            var commands = GetCommands(request.ToLowerInvariant());
+            var commands = GetCommands(request);
 
             while (true)
             {
@@ -86,6 +86,7 @@ namespace Agricola
 
         private static void StartGame(Command command)
         {
+            command.Args = command.Args.SelectStrict(a => a.ToLowerInvariant());
             var paralell = command.Args
                 .FirstOption(a => a.StartsWith("pa"))
                 .Map(a => a.Remove(0, 2).ToInt())
@@ -128,7 +129,7 @@ namespace Agricola
                         {
                             var time = Timed.Transaction(_ =>
                             {
-                                GameController.Run(game, display: false);
+                                GameController.Run(game, saveGame: false);
                             });
 
                             game.GameRecord.SetRound(game.Serialize());
@@ -183,7 +184,7 @@ namespace Agricola
         {
             Console.WriteLine("Awaiting commands. For help type Help");
 
-            return Console.ReadLine().ToLowerInvariant();
+            return Console.ReadLine();
         }
 
         private static List<Command> GetCommands(string request)

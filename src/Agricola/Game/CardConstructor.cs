@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Agricola.Extensions;
 using Agricola.Game.Resources;
-using Agricola.GUI;
 using Agricola.Helpers;
 using Agricola.StrongTypes;
 

@@ -1,4 +1,3 @@
-using Agricola.Factories;
 using System;
 
 namespace Agricola.Game

@@ -40,7 +40,7 @@ namespace Agricola.GameAI
                                               + GetFarmerScore(playerBoard, holder, roundNumber + 1)).GetOrZero();
 
         private int GetCardsScore(PlayerBoardRecord playerBoard, CardScoreHolder holder, int roundNumber)
-            => playerBoard.PlayedCards.Sum(c => GetClosestScore(holder.CardScore, roundNumber, s => s.Round)
+            => playerBoard.PlayedCards.Sum(c => GetClosestScore(holder.CardScore.WhereStrict(s => s.Card?.OriginalName == c.Name), roundNumber, s => s.Round)
                            .MapToVal(s => s.Score).GetOrZero());
 
         private int GetResourcesScore(PlayerBoardRecord playerBoard, CardScoreHolder holder, int roundNumber)

@@ -506,14 +506,14 @@ namespace Agricola.Game
         {
             DataDebug.Check(data.IndexWithQuantity.IsNonEmpty(), $"Not provided data for this action of type {data.IndexWithQuantity}");
             var cardsWithMaxBaking = data.IndexWithQuantity.SelectStrict(i => (GetCard(player.BigEquipments, i.Item1), i.Item2));
-            cardsWithMaxBaking.ForEach(i => Debug.Check((i.Item1.OnBreadBake?.maxBread).ToOption().MapToVal(l => l.SucceedOrEqual((int)i.Item2)).GetOrElse(_ => true), $"You can bake only {i.Item2} in this equipment"));
+            cardsWithMaxBaking.ForEach(i => Debug.Check((i.Item1.OnBreadBake?.Number).ToOption().MapToVal(l => l.SucceedOrEqual((int)i.Item2)).GetOrElse(_ => true), $"You can bake only {i.Item2} in this equipment"));
             var breadsToBake = cardsWithMaxBaking.Sum(c => (int)c.Item2);
             DataDebug.Check(breadsToBake.PrecedeOrEqual((int)player.Resources.Get(ResourceType.Wheat).Quantity), $"Not enough wheat for baking. Rrquired {breadsToBake} wheat");
 
             foreach (var i in cardsWithMaxBaking)
             {
                 var card = i.Item1;
-                AddResource(player, card.OnBreadBake?.food);
+                AddResource(player, card.OnBreadBake?.PerTime);
             }
 
             RemoveResource(player, ResourceType.Wheat, (NonNegativeInt)breadsToBake);

@@ -3,7 +3,6 @@ namespace Agricola
     using Agricola.Extensions;
     using Agricola.Game;
     using Agricola.Game.Dto;
-    using Agricola.Game.Modules;
     using Agricola.Game.Resources;
     using Agricola.GraphicTools;
     using Agricola.Helpers;

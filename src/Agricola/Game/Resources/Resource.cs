@@ -10,7 +10,7 @@ namespace Agricola.Game.Resources
     {
         public static Resource NewResource(ResourceType type, int quantity)
         {
-            return type.Match((_) => new Cow(quantity),
+            return type.Match<ResourceType, Resource>((_) => new Cow(quantity),
                 (ResourceType.Pig, (_) => new Pig(quantity)),
                 (ResourceType.Sheep, (_) => new Sheep(quantity)),
                 (ResourceType.Wood, (_) => new Wood(quantity)),

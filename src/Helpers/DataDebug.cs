@@ -1,0 +1,9 @@
+namespace Agricola.Helpers
+{
+	/// <summary>
+	/// Kontroly dat akcí hry
+	/// </summary>
+	class DataDebug : Debug
+	{
+	}
+}
