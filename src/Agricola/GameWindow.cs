@@ -215,7 +215,7 @@ namespace Agricola
 
 				GetFenceIndexes(f.Item2).ForEach(i =>
 				{
-					var fence = Fences[i];
+					var fence = Fences[i - 1];
 					fence.Visible = true;
 					var isHorizontal = f.Item2.Position.PrecedeOrEqual(20);
 					fence.Image = (Image)index.Match<int, Bitmap>(

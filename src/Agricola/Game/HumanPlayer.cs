@@ -60,7 +60,7 @@ namespace Agricola.Game
         /// <summary>
         /// Semaphor pro synchronizaci vstupu- od hráče
         /// </summary>
-        private Semaphore Semaphore = new Semaphore(0, 1);
+        private Semaphore Semaphore = new Semaphore(0, 2);
 
         public override CardRecord MoveFarmer(GameRecord record)
         {

@@ -79,7 +79,7 @@ namespace Agricola.Game
             game.GameRecord.SetRound(game.Serialize());
             var fileName = FileNameHandler.CreateFileName(game.GameRecord);
             Console.WriteLine($"Saving game with name {fileName}");
-            FileHandler.SaveGameToFile(game.GameRecord, fileName);
+            FileHandler.SaveGameToFile(game.GameRecord, fileName, couldCreateFolder: true);
         }
 
         public static void SetFirstPlayer(Game game, Player player, ActionData data)
