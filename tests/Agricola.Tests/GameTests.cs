@@ -1,0 +1,112 @@
+using Agricola.Extensions;
+using Agricola.Game;
+using Agricola.Game.Dto;
+using Agricola.Game.Resources;
+using Agricola.GameAI;
+using Agricola.Helpers;
+using Agricola.Serialization;
+using Agricola.StrongTypes;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+namespace Agricola.Tests
+{
+    public class GameTests
+    {
+        static Game.Game NewGame(params string[] players) => GameController.NewGame(new List<string>(players));
+
+        static int Quantity(Player player, ResourceType type) => player.Resources.Get(type).Quantity;
+
+        [Theory]
+        [InlineData("MinMax")]
+        [InlineData("Strategy")]
+        [InlineData("MonteCarlo")]
+        public void AIMovesAFarmerToAFreeActionCard(string ai)
+        {
+            var game = NewGame(ai, "Random");
+            var player = game.CurrentPlayer;
+
+            var farmer = player.MoveFarmer(game.GameRecord);
+            GameController.PlayPlayer(game, farmer);
+
+            Assert.Equal(ai, player.Name);
+            Assert.Equal(CardType.Action, farmer.Type);
+            Assert.Single(player.Farmers, f => f.Position.OriginalName == farmer.Name);
+            Assert.Equal(1, game.PlayerIndex);
+        }
+
+        [Fact]
+        public void SavedGameReadsBackAndPlaysOnToTheEnd()
+        {
+            var game = NewGame("Random", "Random");
+            GameController.PlayPlayer(game, game.CurrentPlayer.MoveFarmer(game.GameRecord));
+            game.GameRecord.SetRound(game.Serialize());
+
+            var loaded = GameController.NewGame(JsonHandler.Deserialize<GameRecord>(JsonHandler.Serialize(game.GameRecord)).Get());
+
+            Assert.Equal(1, loaded.PlayerIndex);
+            Assert.Equal(game.Players.Select(p => p.Resources.Sum(r => (int)r.Quantity)), loaded.Players.Select(p => p.Resources.Sum(r => (int)r.Quantity)));
+            GameController.PlayGame(loaded);
+            Assert.Equal(15, loaded.Round);
+            Assert.Equal(loaded.Players.Max(p => ScoreTable.GetScore(p)), loaded.Score);
+        }
+
+        [Fact]
+        public void NewFarmScoresByTheScoreTable()
+        {
+            // 7 empty criteria (-7), 13 unused fields (-13), 2 family members (+6)
+            Assert.All(NewGame("Random", "Random").Players, p => Assert.Equal(-14, ScoreTable.GetScore(p)));
+        }
+
+        [Fact]
+        public void AnyBuildingMaterialIsAddedByTheTypeInTheActionData()
+        {
+            var game = NewGame("Random", "Random", "Random");
+            var player = game.Players[0];
+            var card = (ActionCard)CardController.GetCards(CardType.Action).Single(c => c.Name == "Libovolný stavební materiál");
+
+            var missing = Assert.Throws<Exception>(() => GameController.AddResource(game, player, new ActionData()));
+            Assert.Equal("Missing resource type for adding resource", missing.Message);
+
+            var data = DataHelper.GetRandomActionData(game, player, 0, card).Get();
+            card.Actions.Single().Action(game, player, data);
+            Assert.Contains(data.ResourceType.Value, new[] { ResourceType.Wood, ResourceType.Clay, ResourceType.Reed, ResourceType.Stone });
+            Assert.Equal(1, Quantity(player, data.ResourceType.Value));
+        }
+
+        [Fact]
+        public void FencesStandOnTheSidesTheirIndexesNameAndCostWood()
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            GameController.AddResources(player, new Wood(5));
+            Func<int, FencePosition[]> fences = position => player.Fields.Single(f => f.Position == position).FencePositions.ToArray();
+
+            GameController.BuildFence(game, player, new ActionData { Indexes = new[] { 1, 7, 16, 21, 26 }.Select(NonNegativeInt.Create).AsList() }, PositiveInt.Create(1));
+
+            Assert.Equal(new[] { FencePosition.Top, FencePosition.Left }, fences(1));
+            Assert.Equal(new[] { FencePosition.Bottom }, fences(2));
+            Assert.Equal(new[] { FencePosition.Right }, fences(5));
+            Assert.Equal(new[] { FencePosition.Top }, fences(7));
+            Assert.Equal(new[] { FencePosition.Bottom }, fences(11));
+            Assert.Equal(0, Quantity(player, ResourceType.Wood));
+            var noWood = Assert.Throws<Exception>(() => GameController.BuildFence(game, player, new ActionData { Indexes = NonNegativeInt.Create(2).ToList() }, PositiveInt.Create(1)));
+            Assert.StartsWith("Not enough wood for fences", noWood.Message);
+        }
+
+        [Fact]
+        public void AIScoresEachPlayedCardByItsOwnScore()
+        {
+            var game = NewGame("Random", "Random");
+            var cards = CardController.GetCards(CardType.SmallEquipment).Take(2).Cast<SmallEquipmentCard>().ToList();
+            game.Players[0].SmallEquipments.AddRange(cards);
+            var ai = new RandomAI("Random", 0, $@"{{ ""CardData"": [
+                {{ ""Name"": ""{cards[0].OriginalName}"", ""Score"": 5, ""Round"": 1 }},
+                {{ ""Name"": ""{cards[1].OriginalName}"", ""Score"": 2, ""Round"": 1 }} ] }}");
+
+            Assert.Equal(7, ai.GetScore(game.Serialize(), 0));
+        }
+    }
+}
