@@ -252,6 +252,7 @@ namespace Agricola
         {
             this.Game = game;
             this.Player = player;
+            this.Index = 0;
             PlayersBoardHolders = new List<PlayersBoardHolder>();
             ConfigureComponents();
         }

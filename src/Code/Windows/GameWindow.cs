@@ -245,11 +245,11 @@ namespace Agricola
         private void SetBarn(PlayersBoardHolder board, CardRecord field, int barnIndex)
         {
             var holders = this.Barns[board.Index];
-            var holder = holders[barnIndex];
             var fieldIndex = field.Position - 1;
             var fieldCard = Fields[fieldIndex];
 
-            holders.Count.Precede(barnIndex).Match(null, _ => AddBarn(GetBarnPicture(board.Index), fieldCard, board.Index));
+            holders.Count.Succeed(barnIndex).Match(null, _ => AddBarn(GetBarnPicture(board.Index), fieldCard, board.Index));
+            var holder = holders[barnIndex];
 
             holder.Visible = true;
             holder.Location = fieldCard.Location + new Size(2, fieldCard.Height - holder.Height - 2);
@@ -267,7 +267,7 @@ namespace Agricola
                 var card = GetCard(f);
                 var holders = this.Farmers[board.Index];
 
-                holders.Count.Precede(i).Match(null, _ => AddFarmer(GetFarmerPicture(board.Index), card, board.Index));
+                holders.Count.Succeed(i).Match(null, _ => AddFarmer(GetFarmerPicture(board.Index), card, board.Index));
 
                 var pictureBox = holders[i];
 

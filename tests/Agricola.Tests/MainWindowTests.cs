@@ -1,0 +1,262 @@
+using Agricola.Extensions;
+using Agricola.Game;
+using Agricola.Game.Resources;
+using Agricola.GraphicTools;
+using Agricola.Menus;
+using Agricola.Serialization;
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Card = Agricola.GraphicTools.Card;
+using Xunit;
+
+namespace Agricola.Tests
+{
+    /// <summary>
+    /// The program's main form, run by its own message loop on a thread of its own.
+    /// </summary>
+    public sealed class MainWindow : IDisposable
+    {
+        readonly Thread ui;
+
+        public MainWindow()
+        {
+            var shown = new ManualResetEventSlim();
+            ui = new Thread(() =>
+            {
+                Form = (MainMenu)MenuController.GetMainForm();
+                Form.Shown += (s, e) => shown.Set();
+                Application.Run(Form);
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(shown.Wait(TimeSpan.FromSeconds(60)), "The main form did not open");
+        }
+
+        public MainMenu Form { get; private set; }
+
+        public T Do<T>(Func<T> action) => (T)Form.Invoke(action);
+
+        public void Do(System.Action action) => Form.Invoke(action);
+
+        public void Dispose()
+        {
+            Do(() => Form.Close());
+            ui.Join(TimeSpan.FromSeconds(30));
+        }
+    }
+
+    public class MainWindowTests : IClassFixture<MainWindow>
+    {
+        readonly MainWindow window;
+
+        public MainWindowTests(MainWindow window)
+        {
+            this.window = window;
+            window.Do(() => MenuController.StartMainMenu());
+        }
+
+        Control Screen => window.Do(() => window.Form.Controls[0]);
+
+        T Find<T>(string name) where T : Control => window.Do(() => (T)window.Form.Controls.Find(name, true).Single());
+
+        void Click(string name) => window.Do(() => Find<Button>(name).PerformClick());
+
+        void Raise(Control control, string handler, EventArgs args) => window.Do(() =>
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args }));
+
+        void ClickPicture(Control picture) => Raise(picture, "OnClick", EventArgs.Empty);
+
+        void MouseClick(Control card) => Raise(card, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+
+        static T Private<T>(object owner, string name) =>
+            (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+
+        static void WaitFor(Func<bool> condition)
+        {
+            var time = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(time.Elapsed < TimeSpan.FromMinutes(2), "Timed out waiting for the game");
+                Thread.Sleep(20);
+            }
+        }
+
+        static List<string> SaveNames() => FileHandler.GetAllGameFileNames().AsList();
+
+        (GameWindow board, Game.Game game, HumanPlayer player) StartNewGame(int opponents)
+        {
+            Click("NewGame");
+            window.Do(() => Find<NumericUpDown>("Opponents").Value = opponents);
+            Click("Start");
+            var board = Assert.IsType<GameWindow>(Screen);
+            var player = Private<HumanPlayer>(board, "Player");
+            WaitFor(() => player.IsMoveFarmer);
+            return (board, Private<Game.Game>(board, "Game"), player);
+        }
+
+        void MoveFarmerTo(GameWindow board, string cardName)
+        {
+            var card = window.Do(() => board.Controls.OfType<Card>().Single(c => c.MainCard?.Name == cardName));
+            MouseClick(card);
+            MouseClick(card);
+        }
+
+        [Fact]
+        public void StartOpensOnTheMainMenuWithThePlaceholderArt()
+        {
+            Assert.IsType<MainMenuWindow>(Screen);
+            Assert.Equal("Agricola", window.Do(() => window.Form.Text));
+            Assert.NotNull(window.Do(() => window.Form.BackgroundImage));
+            Assert.True(window.Do(() => window.Form.ClientSize.Width >= 1280 && window.Form.ClientSize.Height >= 720));
+        }
+
+        [Fact]
+        public void PersonMovesAFarmerThenTheAIsMoveAndExitReturnsToTheMenu()
+        {
+            var (board, game, player) = StartNewGame(2);
+            Assert.Equal("Kolo 1", Find<Label>("RoundCounter").Text);
+            Assert.True(Find<Button>("Player2").Visible);
+            Assert.False(Find<Button>("Player3").Visible);
+
+            MoveFarmerTo(board, "3 dřeva");
+
+            WaitFor(() => game.GameRecord.PlayedCards.Count == 3 && player.IsMoveFarmer);
+            Assert.StartsWith("Player-0,3 dřeva0", game.GameRecord.PlayedCards[0]);
+            var wood = (int)player.Resources.Get(ResourceType.Wood).Quantity;
+            Assert.True(wood >= 3);
+            var woodLabel = Private<List<(ResourceType, Label)>>(board, "ResourceLabels").Single(l => l.Item1 == ResourceType.Wood).Item2;
+            WaitFor(() => window.Do(() => woodLabel.Visible && woodLabel.Text == $"Wood {wood}"));
+
+            Click("Exit");
+            Assert.IsType<MainMenuWindow>(Screen);
+        }
+
+        [Fact]
+        public void SavedGameIsListedOpensWhereItStoppedAndCanBeDeleted()
+        {
+            var (board, game, player) = StartNewGame(1);
+            MoveFarmerTo(board, "3 dřeva");
+            WaitFor(() => game.GameRecord.PlayedCards.Count == 2 && player.IsMoveFarmer);
+            var wood = (int)player.Resources.Get(ResourceType.Wood).Quantity;
+            var before = SaveNames();
+
+            Click("Save");
+
+            var saved = Assert.Single(SaveNames().Except(before));
+            Click("Exit");
+            Click("LoadGame");
+            var list = Find<ListBox>("GameList");
+            Click("LoadGame");
+            Assert.IsType<LoadGameWindow>(Screen);
+            Assert.Contains("Player, Random   rozehraná", window.Do(() => (string)list.Items[0]));
+
+            window.Do(() => list.SelectedIndex = 0);
+            Click("LoadGame");
+
+            var loaded = Assert.IsType<GameWindow>(Screen);
+            var loadedPlayer = Private<HumanPlayer>(loaded, "Player");
+            Assert.NotSame(player, loadedPlayer);
+            Assert.Equal(2, Private<Game.Game>(loaded, "Game").PlayerIndex);
+            Assert.Equal(wood, (int)loadedPlayer.Resources.Get(ResourceType.Wood).Quantity);
+            WaitFor(() => loadedPlayer.IsMoveFarmer);
+
+            Click("Exit");
+            Click("LoadGame");
+            var count = window.Do(() => list.Items.Count);
+            window.Do(() => list.SelectedIndex = 0);
+            Click("Delete");
+            Assert.DoesNotContain(saved, SaveNames());
+            Assert.Equal(count - 1, window.Do(() => list.Items.Count));
+        }
+
+        [Fact]
+        public void FileThatIsNoSavedGameReturnsToTheMainMenu()
+        {
+            File.WriteAllText(Path.Combine(Route.GameSaveFolder, "broken.json"), "{ not a game");
+
+            window.Do(() => MenuController.StartGame("broken.json"));
+
+            Assert.IsType<MainMenuWindow>(Screen);
+        }
+
+        [Fact]
+        public void LeaderboardListsFinishedGamesBestFirst()
+        {
+            GameController.Run(GameController.NewGame(new List<string> { "Random", "Random" }), true);
+            GameController.Run(GameController.NewGame(new List<string> { "Random", "Random" }), true);
+
+            Click("Leaderboard");
+
+            var lines = window.Do(() => Find<ListBox>("Scores").Items.Cast<string>().AsList());
+            var scores = lines.Select(l => int.Parse(l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1])).AsList();
+            Assert.Equal(FileHandler.GetValidSaveFilesData().Count(d => d.Score.HasValue), lines.Count);
+            Assert.Equal(scores.OrderByDescending(s => s), scores);
+            Assert.StartsWith("1.", lines[0]);
+        }
+
+        [Fact]
+        public void AIGamePlaysInTheBackgroundAndIsThenListedAndShownRoundByRound()
+        {
+            Click("AIGame");
+            window.Do(() => Find<NumericUpDown>("PlayerCount").Value = 3);
+            Assert.False(Find<ComboBox>("AI4").Visible);
+            var before = SaveNames();
+
+            Click("Start");
+
+            Assert.True(window.Do(() => window.Form.Threads.Last()).Join(TimeSpan.FromMinutes(2)));
+            Assert.IsType<AIWindow>(Screen);
+            var saved = FileNameHandler.GetDataFromName(Assert.Single(SaveNames().Except(before))).Get();
+            Assert.Equal(new List<string> { "Random", "Random", "Random" }, saved.Players);
+            Click("Back");
+            Click("Leaderboard");
+            Assert.Contains(window.Do(() => Find<ListBox>("Scores").Items.Cast<string>().AsList()), l => l.Contains($"{saved.Score} bodů   Random, Random, Random"));
+            Click("Back");
+            Click("LoadGame");
+            window.Do(() => Find<ListBox>("GameList").SelectedIndex = 0);
+            Click("LoadGame");
+
+            Assert.IsType<GameWindow>(Screen);
+            Assert.True(Find<TrackBar>("RoundSelector").Visible);
+            window.Do(() => Find<TrackBar>("RoundSelector").Value = 15);
+            Assert.Equal("Kolo 15", Find<Label>("RoundCounter").Text);
+            window.Do(() => Find<TrackBar>("RoundSelector").Value = 4);
+            Assert.Equal("Kolo 4", Find<Label>("RoundCounter").Text);
+            Click("Exit");
+        }
+
+        [Fact]
+        public void PlayerButtonsShowOtherBoardsAndDecksAndHelperOpenTheCardViewer()
+        {
+            var (board, game, player) = StartNewGame(4);
+            var viewer = Find<CardControl>("CardVisualizer");
+            Func<string, int> shown = size => window.Do(() => viewer.Controls.OfType<PictureBox>().Count(p => p.Name.StartsWith(size) && p.Visible));
+
+            Click("Player4");
+            Assert.Equal(4, Private<int>(board, "Index"));
+            Click("Me");
+            Assert.Equal(0, Private<int>(board, "Index"));
+
+            ClickPicture(Find<PictureBox>("SmallEquipmentDeck"));
+            Assert.True(window.Do(() => viewer.Visible));
+            Assert.Equal(7, shown("Card3x3"));
+            ClickPicture(Find<PictureBox>("Close"));
+            Assert.False(window.Do(() => viewer.Visible));
+            ClickPicture(Find<PictureBox>("ProfessionDeck"));
+            Assert.Equal(7, shown("Card3x3"));
+
+            var card = window.Do(() => board.Controls.OfType<Card>().First(c => c.Visible && c.MainCard?.Name == "3 dřeva"));
+            MouseClick(card);
+            ClickPicture(Find<PictureBox>("Helper"));
+            Assert.Equal(1, shown("Card5x5"));
+            Assert.Equal(0, shown("Card3x3"));
+            Click("Exit");
+        }
+    }
+}
