@@ -178,6 +178,7 @@ namespace Agricola.Tests
         [Fact]
         public void FileThatIsNoSavedGameReturnsToTheMainMenu()
         {
+            Directory.CreateDirectory(Route.GameSaveFolder);
             File.WriteAllText(Path.Combine(Route.GameSaveFolder, "broken.json"), "{ not a game");
 
             window.Do(() => MenuController.StartGame("broken.json"));
