@@ -133,7 +133,7 @@ namespace Agricola
 			var playerCards = allCards
 				.Where(h => h.Type.SafeEquals(type));
 
-			var cards = CardController.GetCards(type);
+			var cards = Game.AllCards.GetCards<Card>(type);
 			var cardsByName = cards.ToDictionary(c => c.OriginalName);
 			return playerCards
 				.Select(c => (cardsByName[c.Name], c))
@@ -151,13 +151,13 @@ namespace Agricola
 
 		private void SetGameBoard(BoardRecord board)
 		{
-			var actionCards = CardController.GetCards(CardType.Action);
+			var actionCards = Game.AllCards.GetCards<Card>(CardType.Action);
 			var actionCardByName = actionCards.ToDictionary(c => c.OriginalName);
 			board.PlayerLimitedCards.ForEachWithIndex((c, i) => SetCard(PlayerLimitedCards, actionCardByName[c.Name], c, i));
 			board.StableCards.ForEachWithIndex((c, i) => SetCard(StableCards, actionCardByName[c.Name], c, i));
 			board.TurnCards.ForEach(c => SetCard(RoundCards, actionCardByName[c.Card.Name], c.Card, c.Turn - 1));
 
-			var bigEquipments = CardController.GetCards(CardType.BigEquipment);
+			var bigEquipments = Game.AllCards.GetCards<Card>(CardType.BigEquipment);
 			var bigEquipmentsByName = bigEquipments.ToDictionary(c => c.OriginalName);
 			SetOrEmpty(bigEquipmentsByName, board.BigEquipmentShopCards, BigEquipments);
 		}

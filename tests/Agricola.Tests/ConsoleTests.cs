@@ -1,3 +1,4 @@
+using Agricola.Extensions;
 using Agricola.Game;
 using Agricola.Serialization;
 using System;
@@ -78,20 +79,51 @@ namespace Agricola.Tests
             Assert.Equal(15, record.MaxRound);
         }
 
+        static List<string> Games(string folder) => Directory.Exists(folder) ? Directory.GetFiles(folder, "*.json").AsList() : new List<string>();
+
         [Fact]
-        public void DataAnalysesTheFolderThatGameWrote()
+        public void GamesPlayedOneAfterAnotherStartFromTheSamePiles()
+        {
+            var folder = SaveFolder("Random-Random");
+            var before = Games(folder);
+
+            Run("game -pc2 -airandom1 -airandom2 -ga2 end");
+
+            var piles = Games(folder).Except(before)
+                .Select(f => FileHandler.GetGameDataFromFile($"Random-Random/{Path.GetFileName(f)}").Get().GetRound(0).Board.StableCards
+                    .Select(c => c.PlacedResources.Resources.Sum(r => r.Quantity)).MkString(i => i.ToString(), " "))
+                .AsList();
+            Assert.Equal(2, piles.Count);
+            Assert.Equal(piles[0], piles[1]);
+        }
+
+        [Fact]
+        public void GamesRunAtOnceAreEachSavedOnTheirFirstStart()
+        {
+            var folder = SaveFolder("Random-Random-Random");
+            var before = Games(folder).Count;
+
+            var output = Run("game -pc3 -airandom1 -airandom2 -airandom3 -ga6 -pa3 end");
+
+            Assert.Equal(6, output.Split('\n').Count(l => l.StartsWith("Created game number")));
+            Assert.Equal(before + 6, Games(folder).Count);
+        }
+
+        [Fact]
+        public void DataNormalizesTheScoresOfTheFolderThatGameWrote()
         {
             var folder = SaveFolder("Random-Random");
             Func<int> analyses = () => Directory.Exists(folder) ? Directory.GetFiles(folder, "*.csv").Length : 0;
             var before = analyses();
 
-            var output = Run("game -pc2 -airandom1 -airandom2 -ga2 data -Random-Random end");
+            var output = Run("game -pc2 -airandom1 -airandom2 -ga2 data -Normalize -Random-Random end");
 
-            Assert.Contains("Saving data to Random-Random---", output);
+            Assert.DoesNotContain("Started processing Normalize", output);
             Assert.Equal(before + 1, analyses());
             var csv = File.ReadAllLines(Directory.GetFiles(folder, "*.csv").OrderBy(File.GetLastWriteTimeUtc).Last());
             Assert.Equal(new[] { "Random", "Card name;PlayedRound" }, csv.Take(2));
-            Assert.Contains(csv, l => l.StartsWith("Nádeník0;") || l.StartsWith("3 dřeva0;"));
+            var firstRound = csv.Skip(3).TakeWhile(l => l != "").Select(l => l.Split(';')[1]).Where(s => s.Trim() != "");
+            Assert.Equal(100, firstRound.Sum(double.Parse), 6);
         }
     }
 }

@@ -69,9 +69,9 @@ namespace Agricola
         {
             var normalizeCommand = "normalize";
 
-            var normalizeData = command.Args.Any(a => a.SafeEquals(normalizeCommand));
+            var normalizeData = command.Args.Any(a => a.ToLowerInvariant().SafeEquals(normalizeCommand));
 
-            var folders = command.Args.WhereStrict(a => a.SafeNotEquals(normalizeCommand));
+            var folders = command.Args.WhereStrict(a => a.ToLowerInvariant().SafeNotEquals(normalizeCommand));
 
             if (folders.IsEmpty())
             {

@@ -33,7 +33,7 @@ namespace Agricola.Game
         public static void SetGameFromRound(Game game)
         {
             var playerConstructors = PlayerHolder.GetAllPlayers();
-            var holder = Holder.GetHolder();
+            var holder = new Holder();
 
             game.AllCards = holder.Cards;
 

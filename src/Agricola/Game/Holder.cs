@@ -8,7 +8,7 @@ namespace Agricola.Game
     /// </summary>
     class Holder
     {
-        private Holder()
+        public Holder()
         {
             Cards = CardConstructor.GetAllCards();
         }

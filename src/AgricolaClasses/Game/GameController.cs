@@ -45,7 +45,7 @@ namespace Agricola.Game
             });
             game.Players.First().IsFirst = true;
 
-            game.AllCards.AddRange(Holder.GetHolder().Cards);
+            game.AllCards.AddRange(new Holder().Cards);
 
             SetBoardCards(game);
             SetPlayerCards(game);
