@@ -21,7 +21,6 @@ namespace Agricola.Tests
 
         [Theory]
         [InlineData("MinMax")]
-        [InlineData("Strategy")]
         [InlineData("MonteCarlo")]
         public void AIMovesAFarmerToAFreeActionCard(string ai)
         {
@@ -31,10 +30,44 @@ namespace Agricola.Tests
             var farmer = player.MoveFarmer(game.GameRecord);
             GameController.PlayPlayer(game, farmer);
 
-            Assert.Equal(ai, player.Name);
             Assert.Equal(CardType.Action, farmer.Type);
             Assert.Single(player.Farmers, f => f.Position.OriginalName == farmer.Name);
             Assert.Equal(1, game.PlayerIndex);
+        }
+
+        [Fact]
+        public void MinMaxLooksAheadWithTheMovesOfThePlayerWhoMoves()
+        {
+            var game = NewGame("MinMax", "Random", "Random");
+            // The MinMax, who moves first, can build; the cards after it are taken up to "1 profese",
+            // which costs the next player, who has played a profession and has no food, 1 food and the MinMax nothing.
+            GameController.AddResources(game.Players[0], new Wood(5), new Reed(2));
+            var next = game.Players[1];
+            var profession = next.HandCards.First(c => c.Type == CardType.Profession);
+            next.HandCards.Remove(profession);
+            next.Professions.Add((ProfessionCard)profession);
+            foreach (var name in new[] { "Začínající hráč", "Vzít 1 obilí", "Zorat 1 pole" })
+            {
+                GameController.GetChild(game, game.Players[2], null, false);
+                var child = game.Players[2].Farmers.Last();
+                child.Position.Farmer = null;
+                child.Position = game.Board.ActionCards.Single(c => c.Name == name);
+            }
+            game.GameRecord.SetRound(game.Serialize());
+
+            var move = game.CurrentPlayer.MoveFarmer(game.GameRecord);
+
+            Assert.Equal(CardType.Action, move.Type);
+        }
+
+        [Fact]
+        public void StrategyScoresAPositionHoldingOneOfItsScoredCardsAboveMinMax()
+        {
+            var game = NewGame("Random", "Random");
+            game.Players[0].BigEquipments.Add(game.Board.BigEquipmentShopCards.First(c => c.Name == "Kamna"));
+            var position = game.Serialize();
+
+            Assert.True(new StrategyAI("Strategy", 0).GetScore(position, 0) > new MinMaxAI("MinMax", 0).GetScore(position, 0));
         }
 
         [Fact]

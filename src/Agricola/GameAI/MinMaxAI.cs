@@ -60,8 +60,9 @@ namespace Agricola.GameAI
             var isEnemyRound = !round.OrderedPlayers
                 .Skip(round.PlayerIndex + 1)
                 .Any(r => r.Index == this.Index);
-            var allMoves = this.GetAllPlayableCards(round);
-            var copyPlayedIndexes = this.PlayedIndexes;
+            var mover = GameController.NewGame(DtoHelper.CopyData(record, true)).CurrentPlayer.As<BaseAI>().Get();
+            var allMoves = mover.GetAllPlayableCards(round);
+            var copyPlayedIndexes = mover.PlayedIndexes;
             foreach (var move in allMoves)
             {
                 if (!this.ShouldContinueCalculating(currentHolder, alfaBeta))

@@ -13,31 +13,19 @@ namespace Agricola.GameAI
 }";
 
         /// <summary>
-        /// The base data and the scores of action cards by their original name, from a data run of Random AI games.
+        /// The base data and the scores of cards that a player plays (the big equipments), by their original name.
         /// </summary>
         public const string StrategyData = @"{
   ""EndGameData"": [ { ""Percentage"": 100, ""Round"": 1 } ],
   ""CardData"": [
-    { ""Name"": ""1 profese1"", ""Score"": 6, ""Round"": 1 },
-    { ""Name"": ""Začínající hráč0"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""1 rákos0"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""Vzít 1 obilí0"", ""Score"": 6, ""Round"": 1 },
-    { ""Name"": ""Rybolov0"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""Zorat 1 pole0"", ""Score"": 9, ""Round"": 1 },
-    { ""Name"": ""3 dřeva0"", ""Score"": 6, ""Round"": 1 },
-    { ""Name"": ""1 jíl1"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""Ploty (1 plot za 1 dřevo)0"", ""Score"": 6, ""Round"": 1 },
-    { ""Name"": ""1 ovce0"", ""Score"": 8, ""Round"": 1 },
-    { ""Name"": ""Nádeník0"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""1 kámen1"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""Vzít 1 zeleninu do své zásoby0"", ""Score"": 8, ""Round"": 1 },
-    { ""Name"": ""Potomstvo a poté 1 malé vybavení0"", ""Score"": 13, ""Round"": 1 },
-    { ""Name"": ""1 kámen2"", ""Score"": 6, ""Round"": 1 },
-    { ""Name"": ""1 divoké prase0"", ""Score"": 8, ""Round"": 1 },
-    { ""Name"": ""1 kráva0"", ""Score"": 9, ""Round"": 1 },
-    { ""Name"": ""Stavba místnosti0"", ""Score"": 7, ""Round"": 1 },
-    { ""Name"": ""Potomstvo i bez volné místnosti v chýši0"", ""Score"": 13, ""Round"": 1 },
-    { ""Name"": ""Renovace (1 rákos + 1 jíl za místnost na jílovou chýši/ 1 kámen za místnost na kamenný dům) a poté: ploty (1 plot za 1 dřevo)0"", ""Score"": 19, ""Round"": 1 }
+    { ""Name"": ""Ohniště1"", ""Score"": 3, ""Round"": 1 },
+    { ""Name"": ""Ohniště2"", ""Score"": 3, ""Round"": 1 },
+    { ""Name"": ""Kamna1"", ""Score"": 4, ""Round"": 1 },
+    { ""Name"": ""Kamna2"", ""Score"": 4, ""Round"": 1 },
+    { ""Name"": ""Kamenná pec0"", ""Score"": 4, ""Round"": 1 },
+    { ""Name"": ""Jílová pec0"", ""Score"": 3, ""Round"": 1 },
+    { ""Name"": ""Hrnčířství0"", ""Score"": 2, ""Round"": 1 },
+    { ""Name"": ""Studna0"", ""Score"": 3, ""Round"": 1 }
   ]
 }";
     }
