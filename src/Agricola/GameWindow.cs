@@ -24,6 +24,7 @@ namespace Agricola
 			var round = Game.GameRecord.GetRound(1);
 
 			var playerNumber = round.PlayerBoards.Count();
+			Farmers.Concat(Barns).SelectMany(p => p.Value).ForEach(p => Controls.Remove(p));
 			Farmers = new();
 			Barns = new();
 			for (var i = 0; i < playerNumber; i++)
@@ -39,13 +40,20 @@ namespace Agricola
 			RoundSelector.Visible = Game.GameRecord.Rounds.Count >= 16;
 
 			PlayerBaseEntities.ForEach(e => e.Visible = false);
+		}
 
+		/// <summary>
+		/// Shows the piles on the cards of the state being drawn.
+		/// </summary>
+		private void SetPiles()
+		{
 			var resourcesToDelete = new List<CardForm>();
 			GlobalResourceLabels.ForEach(p =>
 			{
-				p.Key.MainCard.Resources.FirstOption(r => r.Quantity.ToInt().Succeed(0))
+				GetPile(p.Key).FirstOption(r => r.Quantity.ToInt().Succeed(0))
 					.Match(r =>
 					{
+						p.Value.Visible = p.Key.Visible;
 						p.Value.Text = $"{r.Type} {r.Quantity.ToInt()}";
 						p.Value.BackColor = GetResourceBaseLabel(r.Type).BackColor;
 					}, _ =>
@@ -63,7 +71,7 @@ namespace Agricola
 
 			AllCards.Where(c => c.MainCard.IsNotNull()).ForEach(c =>
 			{
-				c.MainCard.Resources.FirstOption(r => r.Quantity.ToInt().Succeed(0))
+				GetPile(c).FirstOption(r => r.Quantity.ToInt().Succeed(0))
 					.Match(r =>
 					{
 						if (!GlobalResourceLabels.ContainsKey(c))
@@ -89,6 +97,10 @@ namespace Agricola
 					}, null);
 			});
 		}
+
+		private List<Resource> GetPile(CardForm card) => card.MainCard.IsNull() || card.CardRecord.IsNull()
+			? new List<Resource>()
+			: card.CardRecord.PlacedResources.Resources.Select(r => DeserializationHelper.Deserialize(r)).AsList();
 
 		private void SetPlayerButtonVisibility(int currentNumberOfPlayers)
 		{
@@ -166,9 +178,10 @@ namespace Agricola
 		{
 			var playerBoard = PlayersBoardHolders.Single(p => p.Index.Equals(index));
 			playerBoard.FieldCards.ForEach(c => SetCard(Fields, c.Item1, c.Item2));
-			playerBoard.ProfessionCards.ForEach(c => SetCard(PlayerProfessionCards, c.Item1, c.Item2));
-			playerBoard.BigEquipmentCards.ForEach(c => SetCard(PlayerBigEquipmentCards, c.Item1, c.Item2));
-			playerBoard.SmallEquipmnetCards.ForEach(c => SetCard(PlayerSmallEquipmentCards, c.Item1, c.Item2));
+			PlayerProfessionCards.Concat(PlayerBigEquipmentCards, PlayerSmallEquipmentCards).ForEach(c => c.MainCard = null);
+			playerBoard.ProfessionCards.ForEachWithIndex((c, i) => SetCard(PlayerProfessionCards, c.Item1, c.Item2, i));
+			playerBoard.BigEquipmentCards.ForEachWithIndex((c, i) => SetCard(PlayerBigEquipmentCards, c.Item1, c.Item2, i));
+			playerBoard.SmallEquipmnetCards.ForEachWithIndex((c, i) => SetCard(PlayerSmallEquipmentCards, c.Item1, c.Item2, i));
 			playerBoard.Resources
 				.Where(r => !r.Type.In(ResourceType.Sheep, ResourceType.Pig, ResourceType.Cow))
 				.ForEachWithIndex((r, i) =>
@@ -246,6 +259,7 @@ namespace Agricola
 			Index = index;
 
 			SetCardsVisibility();
+			SetPiles();
 		}
 
 		private void SetCard(List<CardForm> cards, Card card, CardRecord cardRecord, int? index = null)

@@ -100,6 +100,7 @@ namespace Agricola.GraphicTools
 
 			IsSmall = isSmall;
 			Cards = cards.AsList();
+			ReturnFunction = null;
 
 
 			SetVisibility();

@@ -98,7 +98,7 @@ namespace Agricola
         private static Thread StartGame(Func<Unit, Game.Game> gameConstructor, bool setWindow = true)
         {
             Game.Game game = gameConstructor(Unit.Value);
-            Thread thread = new Thread(_ => Game.GameController.Run(game, true));
+            Thread thread = new Thread(_ => Game.GameController.Run(game, game.Round < Game.GameSetting.MaxRound));
 
             setWindow.Match(t => SetGame(game, thread)); 
             return thread;

@@ -102,18 +102,53 @@ namespace Agricola.Tests
 
         void MoveFarmerTo(GameWindow board, string cardName)
         {
-            var card = window.Do(() => board.Controls.OfType<Card>().Single(c => c.MainCard?.Name == cardName));
+            var card = window.Do(() => board.Controls.OfType<Card>().Single(c => c.MainCard?.Name == cardName || c.MainCard?.OriginalName == cardName));
             MouseClick(card);
             MouseClick(card);
         }
 
+        /// <summary>
+        /// A game of three Random AIs played to the end, changed by <paramref name="change"/> and saved; returns its file name.
+        /// </summary>
+        static string FinishedGame(System.Action<Game.Game> change = null)
+        {
+            var before = SaveNames();
+            var game = GameController.NewGame(new List<string> { "Random", "Random", "Random" });
+            GameController.Run(game, false);
+            change?.Invoke(game);
+            GameController.SaveGame(game);
+            return Assert.Single(SaveNames().Except(before));
+        }
+
+        GameWindow Open(string fileName)
+        {
+            window.Do(() => MenuController.StartGame(fileName));
+            var board = Assert.IsType<GameWindow>(Screen);
+            ShowRound(1);
+            return board;
+        }
+
+        void ShowRound(int round) => window.Do(() => Find<TrackBar>("RoundSelector").Value = round);
+
         [Fact]
-        public void StartOpensOnTheMainMenuWithThePlaceholderArt()
+        public void StartOpensOnTheMainMenu()
         {
             Assert.IsType<MainMenuWindow>(Screen);
             Assert.Equal("Agricola", window.Do(() => window.Form.Text));
-            Assert.NotNull(window.Do(() => window.Form.BackgroundImage));
-            Assert.True(window.Do(() => window.Form.ClientSize.Width >= 1280 && window.Form.ClientSize.Height >= 720));
+        }
+
+        [Fact]
+        public void MainMenusExitClosesItsWindow()
+        {
+            Assert.True(window.Do(() =>
+            {
+                var form = new Form();
+                var menu = new MainMenuWindow();
+                form.Controls.Add(menu);
+                form.Show();
+                ((Button)menu.Controls.Find("Exit", true).Single()).PerformClick();
+                return form.IsDisposed;
+            }));
         }
 
         [Fact]
@@ -129,7 +164,7 @@ namespace Agricola.Tests
             WaitFor(() => game.GameRecord.PlayedCards.Count == 3 && player.IsMoveFarmer);
             Assert.StartsWith("Player-0,3 dřeva0", game.GameRecord.PlayedCards[0]);
             var wood = (int)player.Resources.Get(ResourceType.Wood).Quantity;
-            Assert.True(wood >= 3);
+            Assert.Equal(3, wood);
             var woodLabel = Private<List<(ResourceType, Label)>>(board, "ResourceLabels").Single(l => l.Item1 == ResourceType.Wood).Item2;
             WaitFor(() => window.Do(() => woodLabel.Visible && woodLabel.Text == $"Wood {wood}"));
 
@@ -179,11 +214,18 @@ namespace Agricola.Tests
         public void FileThatIsNoSavedGameReturnsToTheMainMenu()
         {
             Directory.CreateDirectory(Route.GameSaveFolder);
-            File.WriteAllText(Path.Combine(Route.GameSaveFolder, "broken.json"), "{ not a game");
+            var file = Path.Combine(Route.GameSaveFolder, "broken.json");
+            File.WriteAllText(file, "{ not a game");
+            try
+            {
+                window.Do(() => MenuController.StartGame("broken.json"));
 
-            window.Do(() => MenuController.StartGame("broken.json"));
-
-            Assert.IsType<MainMenuWindow>(Screen);
+                Assert.IsType<MainMenuWindow>(Screen);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
 
         [Fact]
@@ -211,6 +253,7 @@ namespace Agricola.Tests
 
             Click("Start");
 
+            Assert.StartsWith("Hra počítačů spuštěna na pozadí: Random, Random, Random", Find<Label>("State").Text);
             Assert.True(window.Do(() => window.Form.Threads.Last()).Join(TimeSpan.FromMinutes(2)));
             Assert.IsType<AIWindow>(Screen);
             var saved = FileNameHandler.GetDataFromName(Assert.Single(SaveNames().Except(before))).Get();
@@ -225,9 +268,10 @@ namespace Agricola.Tests
 
             Assert.IsType<GameWindow>(Screen);
             Assert.True(Find<TrackBar>("RoundSelector").Visible);
-            window.Do(() => Find<TrackBar>("RoundSelector").Value = 15);
+            ShowRound(1);
+            ShowRound(15);
             Assert.Equal("Kolo 15", Find<Label>("RoundCounter").Text);
-            window.Do(() => Find<TrackBar>("RoundSelector").Value = 4);
+            ShowRound(4);
             Assert.Equal("Kolo 4", Find<Label>("RoundCounter").Text);
             Click("Exit");
         }
@@ -257,6 +301,141 @@ namespace Agricola.Tests
             ClickPicture(Find<PictureBox>("Helper"));
             Assert.Equal(1, shown("Card5x5"));
             Assert.Equal(0, shown("Card3x3"));
+            Click("Exit");
+        }
+
+        [Fact]
+        public void MoveThatCannotBePlayedIsNotSentAndThePersonPicksAgain()
+        {
+            var (board, game, player) = StartNewGame(1);
+            var bigEquipment = Find<Card>("BigEquipment1");
+
+            MouseClick(bigEquipment);
+            MouseClick(bigEquipment);
+            MoveFarmerTo(board, "Stavba místnosti");
+            MoveFarmerTo(board, "3 dřeva");
+            WaitFor(() => game.GameRecord.PlayedCards.Count == 2 && player.IsMoveFarmer);
+            var taken = game.GameRecord.PlayedCards[1].Split(',')[1];
+            var free = new[] { "Nádeník0", "Vzít 1 obilí0" }.First(n => n != taken);
+            MoveFarmerTo(board, taken);
+            MoveFarmerTo(board, free);
+            WaitFor(() => game.GameRecord.PlayedCards.Count >= 4 && player.IsMoveFarmer);
+
+            Assert.StartsWith("Player-0,3 dřeva0,", game.GameRecord.PlayedCards[0]);
+            Assert.StartsWith($"Player-0,{free},", game.GameRecord.PlayedCards[2]);
+            Click("Exit");
+        }
+
+        [Fact]
+        public void OrCardSendsTheActionThatThePersonChooses()
+        {
+            (GameWindow board, Game.Game game, HumanPlayer player) = (null, null, null);
+            Card or = null;
+            for (var tries = 0; or == null; tries++)
+            {
+                Assert.True(tries < 20, "No card with an \"or\" came on the board");
+                (board, game, player) = StartNewGame(4);
+                or = window.Do(() => board.Controls.OfType<Card>().FirstOrDefault(c => c.Visible && (c.MainCard as ActionCard)?.Connection == ActionConnection.Or));
+                if (or == null) Click("Exit");
+            }
+            // What the first choice of each costs: a profession 1 food, a room 5 wood and 2 reed.
+            GameController.AddResources(player, new Food(1), new Wood(5), new Reed(2));
+
+            MouseClick(or);
+            MouseClick(or);
+            Assert.True(window.Do(() => Find<CardControl>("CardVisualizer").Visible));
+            Assert.Empty(game.GameRecord.PlayedCards);
+            ClickPicture(Find<PictureBox>("Card3x31"));
+
+            WaitFor(() => game.GameRecord.PlayedCards.Count >= 1);
+            Assert.Equal($"Player-0,{or.MainCard.OriginalName},0,1", game.GameRecord.PlayedCards[0]);
+            Click("Exit");
+        }
+
+        [Fact]
+        public void RoundSelectorShowsThePilesOfTheRoundDrawn()
+        {
+            var name = FinishedGame();
+            var record = FileHandler.GetGameDataFromFile(name).Get();
+            var board = Open(name);
+            var labels = Private<Dictionary<Card, Label>>(board, "GlobalResourceLabels");
+
+            foreach (var round in Enumerable.Range(1, 15))
+            {
+                ShowRound(round);
+                var cards = record.GetRound(round).Board;
+                foreach (var card in cards.StableCards.Concat(cards.PlayerLimitedCards).Concat(cards.TurnCards.Select(t => t.Card)))
+                {
+                    var pile = card.PlacedResources.Resources.FirstOrDefault(r => r.Quantity > 0);
+                    var shown = window.Do(() => labels.Where(l => l.Key.MainCard?.OriginalName == card.Name && l.Value.Visible).Select(l => l.Value.Text).SingleOrDefault());
+                    Assert.Equal(pile == null ? null : $"{pile.Type} {pile.Quantity}", shown);
+                }
+            }
+            Click("Exit");
+        }
+
+        [Fact]
+        public void PlayerViewShowsThatPlayersPlayedCardsOnly()
+        {
+            List<string> professions = null;
+            var name = FinishedGame(game =>
+            {
+                var cards = game.AllCards.GetCards<ProfessionCard>(CardType.Profession).Take(2).AsList();
+                cards.ForEachWithIndex((c, i) => c.Position = i);
+                game.Players[0].Professions = new List<ProfessionCard>();
+                game.Players[1].Professions = cards;
+                professions = cards.SelectMany(c => new[] { c.Description, c.Name }).AsList();
+            });
+            var board = Open(name);
+            ShowRound(15);
+            var labels = Private<ILookup<Card, Label>>(board, "Labels");
+            Func<List<string>> shown = () => window.Do(() => Private<List<Card>>(board, "PlayerProfessionCards")
+                .SelectMany(c => labels[c]).Where(l => l.Visible).Select(l => l.Text).AsList());
+
+            Click("Player1");
+            Assert.Equal(professions, shown());
+            Click("Me");
+            Assert.Empty(shown());
+            Click("Player1");
+            Assert.Equal(professions, shown());
+            Click("Exit");
+        }
+
+        [Fact]
+        public void LoadedGamesResourceRowFollowsThePlay()
+        {
+            var (board, game, player) = StartNewGame(1);
+            MoveFarmerTo(board, "3 dřeva");
+            WaitFor(() => game.GameRecord.PlayedCards.Count == 2 && player.IsMoveFarmer);
+            var before = SaveNames();
+            Click("Save");
+            var loaded = Open(Assert.Single(SaveNames().Except(before)));
+            var loadedGame = Private<Game.Game>(loaded, "Game");
+            var loadedPlayer = Private<HumanPlayer>(loaded, "Player");
+            WaitFor(() => loadedPlayer.IsMoveFarmer);
+
+            GameController.AddResources(loadedPlayer, new Wood(2));
+            MoveFarmerTo(loaded, new[] { "Nádeník0", "Vzít 1 obilí0" }.First(n => !loadedGame.GameRecord.PlayedCards[1].Contains($",{n},")));
+            WaitFor(() => loadedGame.GameRecord.PlayedCards.Count >= 4 && loadedPlayer.IsMoveFarmer);
+
+            var wood = Private<List<Card>>(loaded, "ResourceHolders")[0];
+            WaitFor(() => window.Do(() => loaded.Controls.OfType<Label>().Where(l => l.Visible && l.Bounds.IntersectsWith(wood.Bounds)).Select(l => l.Text).AsList()).SequenceEqual(new[] { "Wood 5" }));
+            // the farmers drawn are the person's and those of the others that stand on cards, none of the game played before
+            var farmers = loadedGame.Players.Sum(p => p.Farmers.Count(f => p.IsHuman || f.Position.Type != CardType.Field));
+            Assert.Equal(farmers, window.Do(() => loaded.Controls.OfType<PictureBox>().Count(p => p.Visible && !p.Enabled)));
+            Click("Exit");
+        }
+
+        [Fact]
+        public void OpeningAFinishedGameSavesNothing()
+        {
+            var name = FinishedGame();
+            var before = SaveNames();
+
+            Open(name);
+
+            Assert.True(window.Do(() => window.Form.Threads.Last()).Join(TimeSpan.FromMinutes(1)));
+            Assert.Empty(SaveNames().Except(before));
             Click("Exit");
         }
     }

@@ -23,10 +23,10 @@ namespace Agricola
             AllCards.ForEach(card =>
             {
                 card.Visible = card.MainCard.IsNotNull();
-                card.MainCard.MatchRef(c => Labels[card].ForEach(l => {
+                card.MainCard.MatchRef(c => Labels[card].ForEachWithIndex((l, i) => {
                         l.Visible = true;
-                        (l.Text.SafeEquals(CardNameText)).Match(t => l.Text = c.Description, f => l.Text = c.Name);
-                    }), null);
+                        l.Text = i == 0 ? c.Description : c.Name;
+                    }), _ => Labels[card].ForEach(l => l.Visible = false));
 
             });
 
@@ -122,7 +122,7 @@ namespace Agricola
 
         private void OnSecondClick(CardRecord record)
         {
-            if (Player.IsNull()) 
+            if (Player.IsNull() || record.IsNull())
             {
                 return;
             }
@@ -140,8 +140,6 @@ namespace Agricola
 
             Player.IsMoveFarmer.Match(t =>
             {
-                Player.SetFarmerResponse(record);
-
                 var response = new List<Game.Action>();
 
                 if (actionCard.Actions.Count() == 1)
@@ -158,16 +156,36 @@ namespace Agricola
                 else 
                 {
                     CardVisualizer.ShowActions(card);
-                    CardVisualizer.ReturnFunction = (i) => OnActionsClick(i, card, response);
+                    CardVisualizer.ReturnFunction = (i) =>
+                    {
+                        OnActionsClick(i, card, response);
+                        SendMove(record, actionCard, response, 1);
+                    };
+                    return;
                 }
 
-                Player.SetActionResponse(response);
-                IsMyTurn = false;
-
+                SendMove(record, actionCard, response, actionCard.Actions.Count());
             }, null);
 
 
             Helper.Focus();
+        }
+
+        /// <summary>
+        /// Sends the person's move when it passes the rules of the AIs' moves: no farmer on the card, each action playable with its data.
+        /// </summary>
+        private void SendMove(CardRecord record, ActionCard card, List<Game.Action> actions, int actionCount)
+        {
+            var isFree = Game.Players.SelectMany(p => p.Farmers).All(f => f.Position != card);
+            if (!isFree || actions.Count != actionCount || !actions.All(a => card.CanPlayAction(Game, Player, a.Data, a.Index)))
+            {
+                return;
+            }
+
+            CardVisualizer.Hide();
+            Player.SetFarmerResponse(record);
+            Player.SetActionResponse(actions);
+            IsMyTurn = false;
         }
 
         private void OnActionsClick(int index, Card card, List<Game.Action> actions)

@@ -37,7 +37,7 @@ namespace Agricola.Menus
         {
             var names = Seats.Take((Int32)PlayerCount.Value).SelectStrict(s => s.SelectedItem.ToString());
             MenuController.StartGame(names);
-            State.Text = $"Hra počítačů běží na pozadí: {names.MkString(", ")}";
+            State.Text = $"Hra počítačů spuštěna na pozadí: {names.MkString(", ")}";
         }
 
         private void Back_Click(object sender, EventArgs e)
