@@ -165,6 +165,7 @@ namespace Agricola
 		{
 			var actionCards = Game.AllCards.GetCards<Card>(CardType.Action);
 			var actionCardByName = actionCards.ToDictionary(c => c.OriginalName);
+			PlayerLimitedCards.ForEach(c => c.MainCard = null);
 			board.PlayerLimitedCards.ForEachWithIndex((c, i) => SetCard(PlayerLimitedCards, actionCardByName[c.Name], c, i));
 			board.StableCards.ForEachWithIndex((c, i) => SetCard(StableCards, actionCardByName[c.Name], c, i));
 			board.TurnCards.ForEach(c => SetCard(RoundCards, actionCardByName[c.Card.Name], c.Card, c.Turn - 1));

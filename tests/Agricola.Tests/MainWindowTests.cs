@@ -355,10 +355,14 @@ namespace Agricola.Tests
         [Fact]
         public void RoundSelectorShowsThePilesOfTheRoundDrawn()
         {
+            StartNewGame(4);
+            Click("Exit");
             var name = FinishedGame();
             var record = FileHandler.GetGameDataFromFile(name).Get();
             var board = Open(name);
             var labels = Private<Dictionary<Card, Label>>(board, "GlobalResourceLabels");
+            Assert.Equal(record.GetRound(1).Board.PlayerLimitedCards.Count,
+                window.Do(() => Private<List<Card>>(board, "PlayerLimitedCards").Count(c => c.Visible)));
 
             foreach (var round in Enumerable.Range(1, 15))
             {
