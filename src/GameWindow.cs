@@ -253,6 +253,7 @@ namespace Agricola
             this.Game = game;
             this.Player = player;
             this.Index = 0;
+            this.IsMyTurn = false;
             PlayersBoardHolders = new List<PlayersBoardHolder>();
             ConfigureComponents();
         }

@@ -379,6 +379,21 @@ namespace Agricola.Tests
         }
 
         [Fact]
+        public void NextNewGameIsDrawnWithItsFreshPilesAtThePersonsTurn()
+        {
+            var (board, _, _) = StartNewGame(1);
+            Func<bool> drawn = () => window.Do(() => Private<bool>(board, "IsMyTurn"));
+            WaitFor(drawn);
+            Click("Exit");
+
+            StartNewGame(1);
+            WaitFor(drawn);
+            var labels = Private<Dictionary<Card, Label>>(board, "GlobalResourceLabels");
+            Assert.Equal("Wood 3", window.Do(() => labels.Where(l => l.Key.MainCard?.Name == "3 dřeva" && l.Value.Visible).Select(l => l.Value.Text).SingleOrDefault()));
+            Click("Exit");
+        }
+
+        [Fact]
         public void PlayerViewShowsThatPlayersPlayedCardsOnly()
         {
             List<string> professions = null;
