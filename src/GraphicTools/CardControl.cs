@@ -113,7 +113,10 @@ namespace Agricola.GraphicTools
 			Visible = true;
 
 			IsSmall = true;
-			Cards = card.MainCard.ToList();
+			var separator = new[] { " nebo " };
+			Cards = card.MainCard.Name.Split(separator, StringSplitOptions.None)
+				.Zip(card.MainCard.Description.Split(separator, StringSplitOptions.None), (name, text) => new Game.Resources.Card { Name = name, Description = text })
+				.AsList();
 
 
 			SetVisibility();

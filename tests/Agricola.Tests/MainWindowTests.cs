@@ -338,17 +338,34 @@ namespace Agricola.Tests
                 or = window.Do(() => board.Controls.OfType<Card>().FirstOrDefault(c => c.Visible && (c.MainCard as ActionCard)?.Connection == ActionConnection.Or));
                 if (or == null) Click("Exit");
             }
-            // What the first choice of each costs: a profession 1 food, a room 5 wood and 2 reed.
-            GameController.AddResources(player, new Food(1), new Wood(5), new Reed(2));
+            var viewer = Find<CardControl>("CardVisualizer");
 
             MouseClick(or);
             MouseClick(or);
-            Assert.True(window.Do(() => Find<CardControl>("CardVisualizer").Visible));
+            Assert.True(window.Do(() => viewer.Visible));
+            // a tile for each action, named by it
+            var names = or.MainCard.Name.Split(new[] { " nebo " }, StringSplitOptions.None);
+            Assert.Equal(names.Length, window.Do(() => viewer.Controls.OfType<PictureBox>().Count(p => p.Name.StartsWith("Card3x3") && p.Visible)));
+            Assert.Contains(names[1], window.Do(() => viewer.Controls.OfType<Label>().Where(l => l.Visible).Select(l => l.Text).AsList()));
             Assert.Empty(game.GameRecord.PlayedCards);
-            ClickPicture(Find<PictureBox>("Card3x31"));
+            ClickPicture(Find<PictureBox>("Card3x32"));
 
             WaitFor(() => game.GameRecord.PlayedCards.Count >= 1);
-            Assert.Equal($"Player-0,{or.MainCard.OriginalName},0,1", game.GameRecord.PlayedCards[0]);
+            Assert.Equal($"Player-0,{or.MainCard.OriginalName},1,1", game.GameRecord.PlayedCards[0]);
+            Click("Exit");
+        }
+
+        [Fact]
+        public void AndOrCardPlaysTheActionsThatCanBePlayed()
+        {
+            var (board, game, player) = StartNewGame(1);
+            // with nothing in stock, no small equipment in hand can be paid
+            player.HandCards.RemoveAll(c => c is SmallEquipmentCard s && s.Price.IsEmpty());
+
+            MoveFarmerTo(board, "Začínající hráč");
+
+            WaitFor(() => game.GameRecord.PlayedCards.Count >= 1);
+            Assert.Equal("Player-0,Začínající hráč0,0,1", game.GameRecord.PlayedCards[0]);
             Click("Exit");
         }
 

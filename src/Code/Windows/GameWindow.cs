@@ -172,19 +172,22 @@ namespace Agricola
         }
 
         /// <summary>
-        /// Sends the person's move when it passes the rules of the AIs' moves: no farmer on the card, each action playable with its data.
+        /// Sends the person's move when it passes the rules of the AIs' moves: no farmer on the card, each action playable with its data
+        /// (of an "a/nebo" card, those actions that are playable, at least one).
         /// </summary>
         private void SendMove(CardRecord record, ActionCard card, List<Game.Action> actions, int actionCount)
         {
             var isFree = Game.Players.SelectMany(p => p.Farmers).All(f => f.Position != card);
-            if (!isFree || actions.Count != actionCount || !actions.All(a => card.CanPlayAction(Game, Player, a.Data, a.Index)))
+            var playable = actions.Where(a => card.CanPlayAction(Game, Player, a.Data, a.Index)).AsList();
+            var isAndOr = card.Connection.SafeEquals(ActionConnection.AndOr);
+            if (!isFree || (isAndOr ? playable.IsEmpty() : playable.Count != actionCount))
             {
                 return;
             }
 
             CardVisualizer.Hide();
             Player.SetFarmerResponse(record);
-            Player.SetActionResponse(actions);
+            Player.SetActionResponse(playable);
             IsMyTurn = false;
         }
 
