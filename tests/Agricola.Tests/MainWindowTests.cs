@@ -4,6 +4,7 @@ using Agricola.Game.Resources;
 using Agricola.GraphicTools;
 using Agricola.Menus;
 using Agricola.Serialization;
+using Agricola.StrongTypes;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -355,17 +356,36 @@ namespace Agricola.Tests
             Click("Exit");
         }
 
-        [Fact]
-        public void AndOrCardPlaysTheActionsThatCanBePlayed()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AndOrCardPlaysTheActionsThatCanBePlayed(bool noSmallEquipmentInHand)
         {
             var (board, game, player) = StartNewGame(1);
-            // with nothing in stock, no small equipment in hand can be paid
-            player.HandCards.RemoveAll(c => c is SmallEquipmentCard s && s.Price.IsEmpty());
+            // with nothing in stock, no small equipment in hand can be paid; with none in hand, that action has no data
+            player.HandCards.RemoveAll(c => c is SmallEquipmentCard s && (noSmallEquipmentInHand || s.Price.IsEmpty()));
 
             MoveFarmerTo(board, "Začínající hráč");
 
-            WaitFor(() => game.GameRecord.PlayedCards.Count >= 1);
+            WaitFor(() => game.GameRecord.PlayedCards.Count >= 2 && player.IsMoveFarmer);
             Assert.Equal("Player-0,Začínající hráč0,0,1", game.GameRecord.PlayedCards[0]);
+            Assert.Same(board, Screen);
+            Click("Exit");
+        }
+
+        [Fact]
+        public void ActionThatCanNoLongerBePaidAfterTheOnesBeforeItIsLeftOut()
+        {
+            var (board, game, player) = StartNewGame(1);
+            player.Resources.Get(ResourceType.Wood).Quantity = NonNegativeInt.Create(6);
+            player.Resources.Get(ResourceType.Reed).Quantity = NonNegativeInt.Create(2);
+
+            // the room and the barn pass alone, but after the room one wood is left for the barn's two
+            MoveFarmerTo(board, "Stavba místnosti");
+
+            WaitFor(() => game.GameRecord.PlayedCards.Count >= 2 && player.IsMoveFarmer);
+            Assert.Equal("Player-0,Stavba místnosti0,0,1", game.GameRecord.PlayedCards[0]);
+            Assert.Equal(1, (int)player.Resources.Get(ResourceType.Wood).Quantity);
             Click("Exit");
         }
 

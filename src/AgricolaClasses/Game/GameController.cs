@@ -314,8 +314,13 @@ namespace Agricola.Game
         {
             var card = GetCard(farmer, game);
             SetFarmerToCard(GetFarmer(game.CurrentPlayer), card);
-            var actions = game.CurrentPlayer.PlayAction(card);
-            actions.ForEach(a => PlayCard(game, game.CurrentPlayer, a, card));
+            var actionCard = card.As<ActionCard>().Get();
+            var actions = new List<Action>();
+            game.CurrentPlayer.PlayAction(card).ForEach(a => actionCard.CanPlayAction(game, game.CurrentPlayer, a.Data, a.Index).Match(_ =>
+            {
+                PlayCard(game, game.CurrentPlayer, a, card);
+                actions.Add(a);
+            }, null));
             game.GameRecord.PlayedCards.Add($"{game.CurrentPlayer.Name}-{game.CurrentPlayer.Index},{card.OriginalName},{actions.Select(a => a.Index.ToString()).MkString(" ")},{game.Round}");
             game.PlayerIndex++;
         }

@@ -210,7 +210,7 @@ namespace Agricola
                     actionCard.Get(),
                     null
                 )
-                .Get()
+                .RefGetOrNull()
             };
 
             if (action.Data.IsNotNull())
