@@ -43,7 +43,7 @@ namespace Agricola.DataAnalyzer
 
             var cardReferences = Holder.GetHolder().Cards.SelectMany(c => c.Item2).ToDictionary(c => c.OriginalName);
 
-            var cardPlayedRoundRegex = new System.Text.RegularExpressions.Regex(@"([^,]+)-?(\d*)?,([^,]+),([^,]+),?([^,]+)?");
+            var cardPlayedRoundRegex = new System.Text.RegularExpressions.Regex(@"([^,]+)-?(\d*)?,([^,]+),([^,]*),?([^,]+)?");
 
             var total = 0;
 

@@ -115,6 +115,12 @@ namespace Agricola.Tests
             var folder = SaveFolder("Random-Random");
             Func<int> analyses = () => Directory.Exists(folder) ? Directory.GetFiles(folder, "*.csv").Length : 0;
             var before = analyses();
+            // a move whose actions were all left out when it was played lists none
+            var game = GameController.NewGame(new List<string> { "Random", "Random" });
+            GameController.Run(game, false);
+            var move = game.GameRecord.PlayedCards[0].Split(',');
+            game.GameRecord.PlayedCards[0] = $"{move[0]},{move[1]},,{move[3]}";
+            FileHandler.SaveGameToFile(game.GameRecord, FileNameHandler.CreateFileName(game.GameRecord), "Random-Random", true);
 
             var output = Run("game -pc2 -airandom1 -airandom2 -ga2 data -Normalize -Random-Random end");
 
