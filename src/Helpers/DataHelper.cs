@@ -32,7 +32,7 @@ namespace Agricola.Helpers
                 (ActionType.Child, _ => GetEmptyData().ToOption()),
                 (ActionType.BuildFence, _ => GetFenceData(player).ToOption()),
                 (ActionType.Renovation, _ => GetEmptyData().ToOption()),
-                (ActionType.GeneralCard, _ => GetGeneralCardData(player.SmallEquipments, indexes))
+                (ActionType.GeneralCard, _ => GetGeneralCardData(player.HandCards.Where(c => c.Type.SafeEquals(CardType.SmallEquipment)).Concat(game.Board.BigEquipmentShopCards).AsList(), indexes))
             );
         }
 
@@ -72,7 +72,7 @@ namespace Agricola.Helpers
         {
             var fields = GetFields(player, usedIndexes, FieldType.Plowed).Where(f => f.Resources.All(r => r.Quantity.ToInt().SafeEquals(0))).AsList();
             var resources = GetPlayerResources(player, ResourceType.Wheat, ResourceType.Vegetable)
-                .SelectMany(r => 0.To((int)r.Quantity).Select(_ => r.Type))
+                .SelectMany(r => 1.To((int)r.Quantity).Select(_ => r.Type))
                 .AsList();
             var count = Math.Min(resources.Count(), fields.Count());
 
@@ -91,13 +91,13 @@ namespace Agricola.Helpers
             var noLimit = equipment.Count().Succeed(equipmentWithLimit.Count());
             var totalWheat = GetPlayerResources(player, ResourceType.Wheat).Sum(r => (int)r.Quantity);
             var equipmentLimits = equipmentWithLimit.Select(e => (e, (e.OnBreadBake?.Item1).Value));
-            var equipments = equipmentLimits.SelectMany(e => 0.To(e.Item2).Select(_ => e)).AsList();
+            var equipments = equipmentLimits.SelectMany(e => 1.To(e.Item2).Select(_ => e)).AsList();
             var equipmentLimit = equipmentLimits.Sum(e => e.Item2);
-            var relax = equipmentLimit.Precede(equipmentLimit);
+            var relax = totalWheat.Precede(equipmentLimit);
 
             var presetBake = relax
                 .Match(
-                    t => equipmentLimits
+                    t => equipments.Take(totalWheat)
                         .Select((e, i) => (e: equipments[i].e.Position, r: 1)).GroupBy(e => e.e)
                         .Select(e => (StrongTypes.NonNegativeInt.Create(e.Key), StrongTypes.NonNegativeInt.Create(e.Count()))),
                     f => equipmentLimits.Select(e => (StrongTypes.NonNegativeInt.Create(e.e.Position), StrongTypes.NonNegativeInt.Create(e.Item2)))

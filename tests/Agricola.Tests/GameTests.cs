@@ -19,6 +19,8 @@ namespace Agricola.Tests
 
         static int Quantity(Player player, ResourceType type) => player.Resources.Get(type).Quantity;
 
+        static ActionCard Action(Game.Game game, string name) => game.AllCards.GetCards<ActionCard>(CardType.Action).Single(c => c.Name == name);
+
         [Theory]
         [InlineData("MinMax")]
         [InlineData("MonteCarlo")]
@@ -114,19 +116,141 @@ namespace Agricola.Tests
         {
             var game = NewGame("Random", "Random");
             var player = game.Players[0];
-            GameController.AddResources(player, new Wood(5));
+            GameController.AddResources(player, new Wood(6));
             Func<int, FencePosition[]> fences = position => player.Fields.Single(f => f.Position == position).FencePositions.ToArray();
 
-            GameController.BuildFence(game, player, new ActionData { Indexes = new[] { 1, 7, 16, 21, 26 }.Select(NonNegativeInt.Create).AsList() }, PositiveInt.Create(1));
+            GameController.BuildFence(game, player, new ActionData { Indexes = new[] { 1, 7, 16, 21, 26, 28 }.Select(NonNegativeInt.Create).AsList() }, PositiveInt.Create(1));
 
             Assert.Equal(new[] { FencePosition.Top, FencePosition.Left }, fences(1));
             Assert.Equal(new[] { FencePosition.Bottom }, fences(2));
             Assert.Equal(new[] { FencePosition.Right }, fences(5));
-            Assert.Equal(new[] { FencePosition.Top }, fences(7));
+            Assert.Equal(new[] { FencePosition.Right }, fences(6));
+            Assert.Equal(new[] { FencePosition.Top, FencePosition.Left }, fences(7));
             Assert.Equal(new[] { FencePosition.Bottom }, fences(11));
             Assert.Equal(0, Quantity(player, ResourceType.Wood));
             var noWood = Assert.Throws<Exception>(() => GameController.BuildFence(game, player, new ActionData { Indexes = NonNegativeInt.Create(2).ToList() }, PositiveInt.Create(1)));
             Assert.StartsWith("Not enough wood for fences", noWood.Message);
+        }
+
+        [Fact]
+        public void EquipmentIsPlayedOnlyWhenPaidForAndLeavesTheShopOrTheHand()
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            var shop = game.Board.BigEquipmentShopCards;
+            var oven = shop.First(c => c.Name == "Ohniště");
+            var card = Action(game, "1 velké nebo malé vybavení");
+            var buyOven = new ActionData { Index = NonNegativeInt.Create(oven.Position), IsSmallEquipment = false };
+
+            Assert.False(card.CanPlayAction(game, player, buyOven, 0));
+            GameController.AddResources(player, oven.Price.ToArray());
+            Assert.True(card.CanPlayAction(game, player, buyOven, 0));
+            card.Actions.Single().Action(game, player, buyOven);
+            Assert.Equal(new[] { oven }, player.BigEquipments);
+            Assert.DoesNotContain(oven, shop);
+            Assert.All(player.Resources, r => Assert.Equal(0, (int)r.Quantity));
+            GameController.AddResources(player, oven.Price.ToArray());
+            Assert.False(card.CanPlayAction(game, player, buyOven, 0));
+
+            var renovation = game.AllCards.GetCards<ActionCard>(CardType.Action).Single(c => c.Name.StartsWith("Renovace") && c.Name.EndsWith("vybavení"));
+            var equipment = player.HandCards.OfType<SmallEquipmentCard>().First(c => c.Price != null);
+            var playEquipment = new ActionData { Index = NonNegativeInt.Create(equipment.Position), IsSmallEquipment = true };
+            GameController.AddResources(player, equipment.Price.ToArray());
+            Assert.True(renovation.CanPlayAction(game, player, playEquipment, 1));
+            renovation.Actions[1].Action(game, player, playEquipment);
+            Assert.Equal(new[] { equipment }, player.SmallEquipments);
+            Assert.DoesNotContain(equipment, player.HandCards);
+            Assert.Equal(oven.Price.Sum(r => (int)r.Quantity), player.Resources.Sum(r => (int)r.Quantity));
+        }
+
+        [Theory]
+        [InlineData(1, 4, "Kamenná pec", "Jílová pec")]
+        [InlineData(3, 6, "Ohniště")]
+        public void BakingTurnsEachGrainIntoTheFoodOfTheEquipmentThatBakesIt(int wheat, int food, params string[] equipments)
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            player.BigEquipments.AddRange(equipments.Select(n => game.Board.BigEquipmentShopCards.First(c => c.Name == n)));
+            GameController.AddResources(player, new Wheat(wheat));
+            var card = Action(game, "Zasít (obilí, zeleninu) a/nebo péct chléb");
+
+            var data = DataHelper.GetRandomActionData(game, player, 1, card).Get();
+            Assert.True(card.CanPlayAction(game, player, data, 1));
+            card.Actions[1].Action(game, player, data);
+
+            Assert.Equal(0, Quantity(player, ResourceType.Wheat));
+            Assert.Equal(food, Quantity(player, ResourceType.Food));
+        }
+
+        [Fact]
+        public void SowingTakesTheSeedFromTheSupply()
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            player.Fields[1].FieldType = player.Fields[2].FieldType = FieldType.Plowed;
+            GameController.AddResources(player, new Wheat(1));
+            var card = Action(game, "Zasít (obilí, zeleninu) a/nebo péct chléb");
+
+            var data = DataHelper.GetRandomActionData(game, player, 0, card).Get();
+            Assert.True(card.CanPlayAction(game, player, data, 0));
+            card.Actions[0].Action(game, player, data);
+
+            Assert.Equal(0, Quantity(player, ResourceType.Wheat));
+            Assert.Equal(new[] { 3 }, player.Fields.SelectMany(f => f.Resources).Select(r => (int)r.Quantity).Where(q => q > 0));
+        }
+
+        [Fact]
+        public void FamilyGrowsIntoAFreeRoomOnlyUnlessTheCardSaysWithout()
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            var growth = Action(game, "Potomstvo a poté 1 malé vybavení");
+            var data = new ActionData();
+
+            Assert.False(growth.CanPlayAction(game, player, data, 0));
+            Assert.True(Action(game, "Potomstvo i bez volné místnosti v chýši").CanPlayAction(game, player, data, 0));
+            Assert.Equal("There is no space for new farmer", Assert.Throws<Exception>(() => growth.Actions[0].Action(game, player, data)).Message);
+
+            player.Fields[1].FieldType = FieldType.WooodenHouse;
+            Assert.True(growth.CanPlayAction(game, player, data, 0));
+            growth.Actions[0].Action(game, player, data);
+            Assert.Equal(3, player.Farmers.Count);
+        }
+
+        [Fact]
+        public void ComediansFoodPilesUpWhileNobodyTakesIt()
+        {
+            var game = NewGame("Random", "Random");
+            var player = game.Players[0];
+            var card = Action(game, "Komedianti");
+
+            card.NewTurnAction(game, card);
+            card.NewTurnAction(game, card);
+            card.Actions.Single().Action(game, player, DataHelper.GetRandomActionData(game, player, 0, card).Get());
+
+            Assert.Equal(2, Quantity(player, ResourceType.Food));
+            Assert.All(card.Resources, r => Assert.Equal(0, (int)r.Quantity));
+        }
+
+        [Fact]
+        public void HarvestFeedsTheFamilyWithFoodThenGoodsThenBegging()
+        {
+            var game = NewGame("Random", "Random");
+            var (fed, hungry) = (game.Players[0], game.Players[1]);
+            GameController.AddResources(fed, new Food(5));
+            GameController.AddResources(hungry, new Wheat(1));
+            game.Round = 14;
+            game.PlayerIndex = game.OrderedPlayers.Count;
+            game.GameRecord.SetRound(game.Serialize());
+
+            GameController.PlayGame(game);
+
+            // each of the two farmers eats 1 food
+            Assert.Equal(3, Quantity(fed, ResourceType.Food));
+            Assert.Empty(fed.Beggings);
+            Assert.Equal(0, Quantity(hungry, ResourceType.Food));
+            Assert.Equal(0, Quantity(hungry, ResourceType.Wheat));
+            Assert.Single(hungry.Beggings);
         }
 
         [Fact]

@@ -340,6 +340,8 @@ namespace Agricola.Tests
                 if (or == null) Click("Exit");
             }
             var viewer = Find<CardControl>("CardVisualizer");
+            // a free room, for a family growth as the second action
+            player.Fields[1].FieldType = FieldType.WooodenHouse;
 
             MouseClick(or);
             MouseClick(or);

@@ -268,11 +268,11 @@ namespace Agricola.Game
                 Name = "Komedianti",
                 Description = "Komedianti – 1 jídlo",
                 PlayerLimit = 4.ToNullableOption(),
+                NewTurnAction = (Game game, Card card) => CardController.AddResources(card, ResourceType.Food, (NonNegativeInt)1),
                 OnResourceAction = GeneralOnResourceAction,
                 Actions = new()
                 {
-                    (0, ActionType.GeneralResource, (game, player, data) =>
-                        GeneralOnResourceAction(game, player, new Food(1).ToList<Resource>()))
+                    (0, ActionType.GeneralResource, (game, player, data) => GeneralOnResourceAction(game, player, data.Resources!))
                 },
                 CanPlayAction = (Game game, Player player, ActionData data, int index) => true,
                 Connection = ActionConnection.And
@@ -407,12 +407,12 @@ namespace Agricola.Game
                 Name = "Stavba místnosti nebo komedianti",
                 Description = "Stavba místnosti (5 dřeva/jílu/kamene + 2 rákos) nebo komedianti - 1 jídlo",
                 PlayerLimit = 5.ToNullableOption(),
+                NewTurnAction = (Game game, Card card) => CardController.AddResources(card, ResourceType.Food, (NonNegativeInt)1),
                 OnResourceAction = GeneralOnResourceAction,
                 Actions = new()
                 {
                     (0, ActionType.BuildHouse, GameController.BuildHouse),
-                    (1, ActionType.GeneralResource, (game, player, data) =>
-                        GeneralOnResourceAction(game, player, new Food(1).ToList<Resource>()))
+                    (1, ActionType.GeneralResource, (game, player, data) => GeneralOnResourceAction(game, player, data.Resources!))
                 },
                 CanPlayAction = (Game game, Player player, ActionData data, int index) =>
                     index.Match(
@@ -472,7 +472,9 @@ namespace Agricola.Game
                     (0, ActionType.GeneralCard, GameController.PlayOneCard),
                 },
                 CanPlayAction = (Game game, Player player, ActionData data, int index) =>
-                    data.Index.IsNotNull() && data.IsSmallEquipment.IsNotNull() && data.IsSmallEquipment.Value.MatchVal(t => false, f => false),
+                    data.Index.IsNotNull() && data.IsSmallEquipment.IsNotNull() && data.IsSmallEquipment.Value.MatchVal(
+                        t => GameController.CanPlayCard(game, player, data, CardType.SmallEquipment),
+                        f => GameController.CanPlayCard(game, player, data, CardType.BigEquipment)),
                 Connection = ActionConnection.And
             });
             
@@ -535,7 +537,7 @@ namespace Agricola.Game
                         _ => GameController.CanRenovate(game, player, data),
                         (1, _ =>
                             data.Index.IsNotNull() && data.IsSmallEquipment.IsNotNull() &&
-                            data.IsSmallEquipment.Value.MatchVal(t => false,
+                            data.IsSmallEquipment.Value.MatchVal(t => GameController.CanPlayCard(game, player, data, CardType.SmallEquipment),
                                 f => GameController.CanPlayCard(game, player, data, CardType.BigEquipment)))
                     ),
                 Connection = ActionConnection.And

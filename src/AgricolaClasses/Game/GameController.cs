@@ -92,7 +92,7 @@ namespace Agricola.Game
         {
             var spaces = player.Fields.Where(f => f.IsHouse).Count();
             var actualFarmers = player.Farmers.Count();
-            Debug.Check(onlyWithSpace.Implies(_ => actualFarmers.SucceedOrEqual(spaces)), "There is no space for new farmer");
+            Debug.Check(onlyWithSpace.Implies(_ => actualFarmers.Precede(spaces)), "There is no space for new farmer");
             var farmer = new Farmer { Player = player };
             player.Farmers.Add(farmer);
             ResetFarmerPosition(farmer);
@@ -102,7 +102,7 @@ namespace Agricola.Game
         {
             var spaces = player.Fields.Where(f => f.IsHouse).Count();
             var actualFarmers = player.Farmers.Count();
-            return needSpace.Implies(_ => actualFarmers.SucceedOrEqual(spaces)) && actualFarmers < 5;
+            return needSpace.Implies(_ => actualFarmers.Precede(spaces)) && actualFarmers < 5;
         }
 
         public static void Renovate(Game game, Player player, ActionData data, List<Resource> resources)
@@ -201,7 +201,7 @@ namespace Agricola.Game
                     {
                         var row = (index - 21) / 6;
 
-                        var field = player.Fields.First(f => f.Position.SafeEquals(index - 20 - row * 6));
+                        var field = player.Fields.First(f => f.Position.SafeEquals(index - 20 - row));
                         field.FencePositions.Contains(FencePosition.Left)
                         .Match(
                             null,
@@ -213,7 +213,7 @@ namespace Agricola.Game
                             null,
                             ff =>
                             {
-                                var secondField = player.Fields.First(f => f.Position.SafeEquals(index - 20 - row * 6 - 1));
+                                var secondField = player.Fields.First(f => f.Position.SafeEquals(index - 20 - row - 1));
                                 secondField.FencePositions.Contains(FencePosition.Right)
                                 .Match(null, _ => secondField.FencePositions.Add(FencePosition.Right));
                             }
@@ -262,10 +262,13 @@ namespace Agricola.Game
                 (CardType.SmallEquipment, _ =>
                 {
                     PlayCard(game, player, data, CardType.SmallEquipment, cards, player.HandCards, player.SmallEquipments);
+                    RemoveResources(player, player.SmallEquipments.Last().Price.Defined());
                 }),
                 (CardType.BigEquipment, _ =>
                 {
                     PlayCard(game, player, data, CardType.BigEquipment, cards, game.Board.BigEquipmentShopCards.AsList<Card>(), player.BigEquipments);
+                    game.Board.BigEquipmentShopCards.Remove(player.BigEquipments.Last());
+                    RemoveResources(player, player.BigEquipments.Last().Price.Defined());
                 }),
                 (CardType.Profession, _ =>
                 {
@@ -427,10 +430,11 @@ namespace Agricola.Game
 
                     player.Beggings.AddRange(possibleStarvations.Take(diff));
 
-                    Exchange(game, player, new Food(missingFood).ToList<Resource>(), allExchanges.SelectStrict(f => f.resource).AsList());
+                    Exchange(game, player, new Food(allFood).ToList<Resource>(), allExchanges.SelectStrict(f => f.resource).AsList());
                 }
             }
 
+            RemoveResource(player, ResourceType.Food, NonNegativeInt.Create(Math.Min(numberOfFeedings, (int)player.Resources.Get(ResourceType.Food).Quantity)));
         }
 
         private static (Resource resource, Food food) GetBestConvertor(List<(Resource resource, Food food)> convertors, ResourceType type)
@@ -502,7 +506,7 @@ namespace Agricola.Game
         {
             return data.Index.IsNotNull() && type.Match(
                 _ => player.HandCards.GetCards<SmallEquipmentCard>(type).SingleOption(t => t.Position == (int?)data.Index).MapToVal(c => HasResources(player, c.Price)).GetOrFalse(),
-                (CardType.BigEquipment, _ => game.Board.BigEquipmentShopCards.GetCards<BigEquipmentCard>(type).SingleOption(t => t.Position == (int?)data.Index).MapToVal(c => game.Board.BigEquipmentShopCards.Contains(c)).GetOrFalse()),
+                (CardType.BigEquipment, _ => game.Board.BigEquipmentShopCards.GetCards<BigEquipmentCard>(type).SingleOption(t => t.Position == (int?)data.Index).MapToVal(c => game.Board.BigEquipmentShopCards.Contains(c) && HasResources(player, c.Price)).GetOrFalse()),
                 (CardType.Profession, _ => player.HandCards.GetCards<ProfessionCard>(type).SingleOption(t => t.Position == (int?)data.Index).HasValue && price.ToOption().MapToVal(p => HasResources(player, p.ToList())).GetOrElse(u => true))
             );
         }
@@ -518,7 +522,7 @@ namespace Agricola.Game
             foreach (var i in cardsWithMaxBaking)
             {
                 var card = i.Item1;
-                AddResource(player, card.OnBreadBake?.PerTime);
+                AddResource(player, new Food((int)card.OnBreadBake.Value.PerTime.Quantity * (int)i.Item2));
             }
 
             RemoveResource(player, ResourceType.Wheat, (NonNegativeInt)breadsToBake);
@@ -544,6 +548,7 @@ namespace Agricola.Game
 
             foreach (var fieldWithType in fields)
             {
+                RemoveResource(player, fieldWithType.Item2, NonNegativeInt.Create(1));
                 fieldWithType.Item1.Resources.Add(fieldWithType.Item2, NonNegativeInt.Create(fieldWithType.Item2.SafeEquals(ResourceType.Vegetable).MatchVal(
                     t => 2,
                     f => 3)));

@@ -55,7 +55,7 @@ namespace Agricola.Extensions
         public static IEnumerable<T> GetCards<T>(this IEnumerable<(Game.Resources.CardType Item1, List<Game.Resources.Card> Item2)> cardsByType, Game.Resources.CardType type) where T : Game.Resources.Card => 
             cardsByType.GetCards(type).As<T>();
         public static IEnumerable<T> GetCards<T>(this IEnumerable<Game.Resources.Card> Cards, Game.Resources.CardType type) where T : Game.Resources.Card => 
-            Cards.As<T>();
+            Cards.Where(c => c.Type.Equals(type)).As<T>();
         public static IEnumerable<Game.Resources.Card> GetAll(this IEnumerable<(Game.Resources.CardType Item1, List<Game.Resources.Card> Item2)> cardsByType)
         {
             foreach(var c in cardsByType)
