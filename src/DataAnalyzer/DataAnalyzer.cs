@@ -43,7 +43,7 @@ namespace Agricola.DataAnalyzer
 
             var cardReferences = Holder.GetHolder().Cards.SelectMany(c => c.Item2).ToDictionary(c => c.OriginalName);
 
-            var cardPlayedRoundRegex = new System.Text.RegularExpressions.Regex(@"([^,]+)-?(\d*)?,([^,]+),([^,]*),?([^,]+)?");
+            var cardPlayedRoundRegex = new System.Text.RegularExpressions.Regex(@"([^,]+?)-?(\d*)?,([^,]+),([^,]*),?([^,]+)?");
 
             var total = 0;
 
@@ -153,7 +153,7 @@ namespace Agricola.DataAnalyzer
                 table.Add(new List<string>());
             }
 
-            var directoryNames = new System.Text.RegularExpressions.Regex($@"{directoryName}---(\d+)");
+            var directoryNames = new System.Text.RegularExpressions.Regex($@"{System.Text.RegularExpressions.Regex.Escape(directoryName)}---(\d+)");
 
             var freeIndex = GetNextIndex(fileNames
                 .Select(n => directoryNames.Match(n).Groups[1].Value.ToInt())

@@ -77,7 +77,7 @@ namespace Agricola
         {
             if (nameData.IsNull())
                 return;
-            StartGame(nameData.Name);
+            StartGame(nameData.Name, setWindow);
         }
 
         public static void StartGame(String fileName, bool setWindow = true)

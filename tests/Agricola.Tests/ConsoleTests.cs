@@ -62,6 +62,12 @@ namespace Agricola.Tests
         }
 
         [Fact]
+        public void EndOfInputClosesTheProgram()
+        {
+            Assert.EndsWith("Aplication is closing." + Environment.NewLine, Run("help"));
+        }
+
+        [Fact]
         public void GameWithThreePlayersPlaysToTheEndAndIsSavedUnderItsPlayers()
         {
             var folder = SaveFolder("Random-Random-Random");
@@ -105,8 +111,41 @@ namespace Agricola.Tests
 
             var output = Run("game -pc3 -airandom1 -airandom2 -airandom3 -ga6 -pa3 end");
 
-            Assert.Equal(6, output.Split('\n').Count(l => l.StartsWith("Created game number")));
+            Assert.Equal(Enumerable.Range(1, 6), output.Split('\n').Where(l => l.StartsWith("Created game number")).Select(l => int.Parse(l.Split(' ')[3])).OrderBy(i => i));
             Assert.Equal(before + 6, Games(folder).Count);
+        }
+
+        [Fact]
+        public void GameThatCannotBeSavedIsReportedAndTheOthersStillRun()
+        {
+            // a file where the folder of the player's games should be
+            var blocked = SaveFolder("Random");
+            Directory.CreateDirectory(Route.GameSaveFolder);
+            if (Directory.Exists(blocked)) Directory.Delete(blocked, true);
+            File.WriteAllText(blocked, "");
+            try
+            {
+                var output = Run("game -pc1 -airandom1 -ga2 end");
+
+                Assert.Equal(2, output.Split('\n').Count(l => l.StartsWith("Game number ") && l.Contains(" failed: ")));
+                Assert.Contains("All games finished", output);
+            }
+            finally
+            {
+                File.Delete(blocked);
+            }
+        }
+
+        [Fact]
+        public void SavingIntoAFolderThatIsNotThereYetMakesTheFolder()
+        {
+            var folder = SaveFolder(Guid.NewGuid().ToString());
+            var file = Path.Combine(folder, "result.csv");
+
+            FileHandler.SaveToFile("a;b", new Route(file), true, true);
+
+            Assert.Equal("a;b", File.ReadAllText(file));
+            Directory.Delete(folder, true);
         }
 
         [Fact]

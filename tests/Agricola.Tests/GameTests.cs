@@ -21,6 +21,17 @@ namespace Agricola.Tests
 
         static ActionCard Action(Game.Game game, string name) => game.AllCards.GetCards<ActionCard>(CardType.Action).Single(c => c.Name == name);
 
+        /// <summary>
+        /// Puts a new child of <paramref name="player"/> on <paramref name="card"/>, so that the card is taken this round.
+        /// </summary>
+        static void Occupy(Game.Game game, Player player, Card card)
+        {
+            GameController.GetChild(game, player, null, false);
+            var child = player.Farmers.Last();
+            child.Position.Farmer = null;
+            child.Position = card;
+        }
+
         [Theory]
         [InlineData("MinMax")]
         [InlineData("MonteCarlo")]
@@ -50,16 +61,52 @@ namespace Agricola.Tests
             next.Professions.Add((ProfessionCard)profession);
             foreach (var name in new[] { "Začínající hráč", "Vzít 1 obilí", "Zorat 1 pole" })
             {
-                GameController.GetChild(game, game.Players[2], null, false);
-                var child = game.Players[2].Farmers.Last();
-                child.Position.Farmer = null;
-                child.Position = game.Board.ActionCards.Single(c => c.Name == name);
+                Occupy(game, game.Players[2], game.Board.ActionCards.Single(c => c.Name == name));
             }
             game.GameRecord.SetRound(game.Serialize());
 
             var move = game.CurrentPlayer.MoveFarmer(game.GameRecord);
 
             Assert.Equal(CardType.Action, move.Type);
+        }
+
+        [Fact]
+        public void MinMaxTakesTheCardThatIsBestAgainstTheEnemysReply()
+        {
+            var game = NewGame("MinMax", "Random");
+            // Free, in this order: two cards that score nothing, "Vzít 1 obilí" (+2) and "Zorat 1 pole" (+1).
+            // Any first move but the grain leaves the grain to the enemy.
+            var free = new[] { "Nádeník", "Rybolov", "Vzít 1 obilí", "Zorat 1 pole" }.Select(n => game.Board.StableCards.Single(c => c.Name == n)).AsList();
+            game.Board.StableCards.RemoveAll(free.Contains);
+            game.Board.StableCards.InsertRange(0, free);
+            game.Board.ActionCards.Except(free).ForEach(c => Occupy(game, game.Players[1], c));
+            game.GameRecord.SetRound(game.Serialize());
+
+            Assert.Equal("Vzít 1 obilí0", game.CurrentPlayer.MoveFarmer(game.GameRecord).Name);
+        }
+
+        [Theory]
+        [InlineData("MinMax")]
+        [InlineData("MonteCarlo")]
+        public void AIWithNoFreeActionCardMakesNoMove(string ai)
+        {
+            var game = NewGame(ai, "Random");
+            game.Board.ActionCards.ForEach(c => Occupy(game, game.Players[1], c));
+            game.GameRecord.SetRound(game.Serialize());
+
+            Assert.Null(game.CurrentPlayer.MoveFarmer(game.GameRecord));
+        }
+
+        [Fact]
+        public void MonteCarloPlaysOnFromACopyOfTheRoundsWithRandomPlayers()
+        {
+            var game = NewGame("MonteCarlo", "Random");
+
+            var copy = new MonteCarloAI("MonteCarlo", 0).ReplacePlayers(game.GameRecord);
+
+            Assert.Equal(game.GameRecord.Rounds.Select(r => r.RoundNumber), copy.Rounds.Select(r => r.RoundNumber));
+            Assert.All(copy.Rounds.SelectMany(r => r.PlayerBoards), p => Assert.Equal("Random", p.Name));
+            Assert.Equal(game.Round, GameController.NewGame(copy).Round);
         }
 
         [Fact]

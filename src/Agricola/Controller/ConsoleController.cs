@@ -119,9 +119,9 @@ namespace Agricola
             var threads = 1.To(paralell)
                 .SelectStrict(index => new Thread(u =>
                 {
-                    while (playedGames < gameNumber)
+                    int gameIndex;
+                    while ((gameIndex = Interlocked.Increment(ref playedGames)) <= gameNumber)
                     {
-                        var gameIndex = ++playedGames;
                         Console.WriteLine($"Created game number {gameIndex} with players: {players.MkString(" ")}");
 
                         var game = GameController.NewGame(players);
@@ -139,10 +139,9 @@ namespace Agricola
                             Console.WriteLine($"Saving game with name {name} after {time.TotalSeconds} seconds");
                             FileHandler.SaveGameToFile(game.GameRecord, name, folder, true, false);
                         }
-                        catch (Exception)
+                        catch (Exception e)
                         {
-                            playedGames--;
-                            continue;
+                            Console.WriteLine($"Game number {gameIndex} failed: {e.Message}");
                         }
 
                     }
@@ -184,7 +183,7 @@ namespace Agricola
         {
             Console.WriteLine("Awaiting commands. For help type Help");
 
-            return Console.ReadLine();
+            return Console.ReadLine() ?? CommandType.end.ToString();
         }
 
         private static List<Command> GetCommands(string request)

@@ -206,7 +206,7 @@ namespace Agricola.Game
             card.As<Field>().Match(f =>
             {
                 f.FieldType = cardRecord.FieldType.Value;
-                f.FencePositions = cardRecord.FencePositions;
+                f.FencePositions = cardRecord.FencePositions.AsList();
                 f.PastureIndex = cardRecord.PastureIndex;
             });
 

@@ -84,7 +84,7 @@ namespace Agricola.GameAI
                 {
                     PlayedCard = move,
                     Score = score,
-                    IsEnemyTurn = currentPlayer.Index.SafeNotEquals(this.Index)
+                    IsEnemyTurn = !isEnemyRound && game.CurrentPlayer.Index.SafeNotEquals(this.Index)
                 };
                 currentHolder.NextTurn.Add(holder);
                 currentHolder.Score = -1;
@@ -116,7 +116,7 @@ namespace Agricola.GameAI
         }
 
         private CardRecord GetBestMove(MinMaxHolder holder) =>
-            holder.NextTurn.First(t => t.Score.SafeEquals(holder.Score)).PlayedCard;
+            holder.NextTurn.FirstOrDefault(t => t.Score.SafeEquals(holder.Score))?.PlayedCard;
 
         private void CalculateScores(MinMaxHolder currentHolder, bool forced = false)
         {

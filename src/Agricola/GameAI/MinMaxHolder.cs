@@ -29,10 +29,10 @@ namespace Agricola.GameAI
         public CardRecord PlayedCard { get; set; }
 
         /// <summary>
-        /// Gets or sets a value indicating whether this the turn of an enemy.
+        /// Gets or sets a value indicating whether the turn after this one (<see cref="NextTurn"/>) is the turn of an enemy.
         /// </summary>
         /// <value>
-        ///   <c>true</c> if this instance is enemy turn; otherwise, <c>false</c>.
+        ///   <c>true</c> if an enemy picks the next turn; otherwise, <c>false</c>.
         /// </value>
         public bool IsEnemyTurn { get; set; }
 

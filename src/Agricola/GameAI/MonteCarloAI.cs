@@ -47,6 +47,7 @@ namespace Agricola.GameAI
             var lastNode = this.GetLastTree();
             var allMoves = this.GetAllPlayableCards(round);
             BaseDebug<Exception>.PrintLine($"Moving farmer with {allMoves.Count} possible moves");
+            if (allMoves.IsEmpty()) return null;
             allMoves.ForEach(m =>
             {
                 var tree = new MonteCarloTree(lastNode.Round + 1)

@@ -10,7 +10,7 @@ namespace Agricola.Serialization
     {
         public static void SaveToFile(Object data, Route path, Boolean couldCreateFolder = false, Boolean skipSerialization = false)
         {
-            couldCreateFolder.Match(t => CreateFolder(path));
+            couldCreateFolder.Match(t => CreateFolder(new Route(Path.GetDirectoryName(path))));
             String jsonData = skipSerialization ? data.ToString() : JsonHandler.Serialize(data);
 
             File.WriteAllText(path, jsonData);

@@ -14,9 +14,10 @@ namespace Agricola.Game.Dto
             var newRecord = new GameRecord();
             newRecord.Name = originalRecord.Name;
             newRecord.Score = originalRecord.Score;
+            newRecord.PlayedCards = originalRecord.PlayedCards.AsList();
             originalRecord.Rounds.ForEach((r) =>
             {
-                newRecord.SetRound(r.CopyData(copyRound));
+                newRecord.SetRound(r.CopyData(true));
             });
             return newRecord;
         }
@@ -52,7 +53,7 @@ namespace Agricola.Game.Dto
             newRecord.Name = originalRecord.Name;
             newRecord.Type = originalRecord.Type;
             newRecord.FieldType = originalRecord.FieldType;
-            newRecord.FencePositions = originalRecord.FencePositions;
+            newRecord.FencePositions = originalRecord.FencePositions.AsList();
             newRecord.PastureIndex = originalRecord.PastureIndex; 
             return newRecord;
         }
@@ -78,6 +79,7 @@ namespace Agricola.Game.Dto
         {
             newRecord.Index = originalRecord.Index;
             newRecord.Name = originalRecord.Name;
+            newRecord.IsFirst = originalRecord.IsFirst;
             newRecord.PlayedCards = originalRecord.PlayedCards.GetCopy(b => b.CopyDataTo);
             newRecord.Hand = originalRecord.Hand.GetCopy(h => h.CopyDataTo);
             newRecord.Resources = originalRecord.Resources.GetCopy(r => r.CopyDataTo);

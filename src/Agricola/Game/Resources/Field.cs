@@ -27,7 +27,7 @@ namespace Agricola.Game.Resources
         {
             CardRecord result = base.Serialize();
             result.FieldType = FieldType;
-            result.FencePositions = FencePositions;
+            result.FencePositions = FencePositions.AsList();
             result.PastureIndex = PastureIndex;
             return result;
         }
