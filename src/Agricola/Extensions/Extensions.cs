@@ -54,8 +54,8 @@ namespace Agricola.Extensions
             cardsByType.Single(c => c.Item1.Equals(type)).Item2;
         public static IEnumerable<T> GetCards<T>(this IEnumerable<(Game.Resources.CardType Item1, List<Game.Resources.Card> Item2)> cardsByType, Game.Resources.CardType type) where T : Game.Resources.Card => 
             cardsByType.GetCards(type).As<T>();
-        public static IEnumerable<T> GetCards<T>(this IEnumerable<Game.Resources.Card> Cards, Game.Resources.CardType type) where T : Game.Resources.Card => 
-            Cards.Where(c => c.Type.Equals(type)).As<T>();
+        public static IEnumerable<T> GetCards<T>(this IEnumerable<Game.Resources.Card> cards, Game.Resources.CardType type) where T : Game.Resources.Card => 
+            cards.Where(c => c.Type.Equals(type)).As<T>();
         public static IEnumerable<Game.Resources.Card> GetAll(this IEnumerable<(Game.Resources.CardType Item1, List<Game.Resources.Card> Item2)> cardsByType)
         {
             foreach(var c in cardsByType)
@@ -67,7 +67,7 @@ namespace Agricola.Extensions
             }
         }
     }
-    internal static class CharExtenstions
+    internal static class CharExtensions
     {
         public static bool IsNumber(this char character) => '0' <= character && character <= '9';
         public static bool IsAlphabetic(this char character) => 'A' <= character && character <= 'Z' || 'a' <= character && character <= 'z';
@@ -326,11 +326,11 @@ namespace Agricola.Extensions
         /// </summary>
         /// <typeparam name="T">Type of transformation</typeparam>
         /// <param name="value">current value</param>
-        /// <param name="tronsformation">Transformation to perform</param>
+        /// <param name="transformation">Transformation to perform</param>
         /// <returns>returns value</returns>
-        public static T Transform<T>(this T value, Action<T> tronsformation)
+        public static T Transform<T>(this T value, Action<T> transformation)
         {
-            tronsformation(value);
+            transformation(value);
             return value;
         }
 

@@ -10,7 +10,7 @@ namespace Agricola.Game
     {
         public static List<Card> GetCards(CardType cardType)
         {
-            return HolderController.GetAllcards().First(c => c.Item1 == cardType).Item2;
+            return HolderController.GetAllCards().First(c => c.Item1 == cardType).Item2;
         }
 
         public static void MoveCardToPlayerHand(List<Card> source, Player player, Card card)

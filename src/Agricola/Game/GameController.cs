@@ -65,7 +65,7 @@ namespace Agricola.Game
         public static void Run(Game game, bool saveGame = true)
         {
             PlayGame(game);
-            game.Score = CalculatBestScore(game);
+            game.Score = CalculateBestScore(game);
             game.GameRecord.Score = game.Score;
             Console.WriteLine($"Final score {game.Score}");
             if (saveGame)
@@ -282,9 +282,9 @@ namespace Agricola.Game
             {
                 PlayRound(game);
                 NextTurn(game);
-                ReserFarmersPosition(game);
+                ResetFarmersPosition(game);
             }
-            game.Score = CalculatBestScore(game);
+            game.Score = CalculateBestScore(game);
         }
 
         private static void PlayRound(Game game)
@@ -368,7 +368,7 @@ namespace Agricola.Game
             {
                 List<(Resource resource, Food food)> availableFood = new List<(Resource, Food)>();
                 var wheatConverter = player.Resources.Get(ResourceType.Wheat);
-                var vegetableCOnverter = player.Resources.Get(ResourceType.Vegetable);
+                var vegetableConverter = player.Resources.Get(ResourceType.Vegetable);
 
                 var matchingResources = player.Resources.Where(r => r.Quantity.ToInt().Succeed(0) && r.Type.In(new[]
                 {
@@ -380,12 +380,12 @@ namespace Agricola.Game
                 if (convertors.IsNonEmpty())
                 {
                     var vegetableFood = GetBestConvertor(convertors, ResourceType.Vegetable);
-                    availableFood.Add((vegetableCOnverter, vegetableFood.food));
+                    availableFood.Add((vegetableConverter, vegetableFood.food));
                     matchingResources.ForEach(r => availableFood.Add((r, GetBestConvertor(convertors, r.Type).food)));
                 }
                 else
                 {
-                    availableFood.Add((vegetableCOnverter, new Food(1)));
+                    availableFood.Add((vegetableConverter, new Food(1)));
                 }
                 availableFood.Add((wheatConverter, new Food(1)));
 
@@ -398,12 +398,12 @@ namespace Agricola.Game
                 if (allFood.SucceedOrEqual(missingFood))
                 {
                     var allTypes = allExchanges.SelectStrict(f => f.resource).AsList();
-                    var callRound = new Random();
+                    var random = new Random();
                     var currentFood = 0;
                     while(currentFood.Precede(missingFood) && allTypes.IsNonEmpty())
                     {
-                        var roundIndex = callRound.Next(allTypes.Count);
-                        var resource = allTypes[roundIndex];
+                        var resourceIndex = random.Next(allTypes.Count);
+                        var resource = allTypes[resourceIndex];
                         int resourceCount = 1;
 
                         allTypes.Remove(resource);
@@ -420,12 +420,12 @@ namespace Agricola.Game
                 else
                 {
                     var diff = missingFood - allFood;
-                    var unusedStarvations = game.Players
+                    var usedStarvations = game.Players
                         .SelectMany(p => p.Beggings);
                     var possibleStarvations = game.AllCards
                         .Get(c => c.SafeEquals(CardType.Begging)).As<BeggingCard>()
                         .Except(
-                            unusedStarvations
+                            usedStarvations
                         ).AsList();
 
                     player.Beggings.AddRange(possibleStarvations.Take(diff));
@@ -458,7 +458,7 @@ namespace Agricola.Game
             });
         }
 
-        private static int CalculatBestScore(Game game)
+        private static int CalculateBestScore(Game game)
         {
             CalculateScore(game);
             return game.Players.Max(p => p.Score.ToOption().GetOrZero());
@@ -935,7 +935,7 @@ namespace Agricola.Game
                 null);
         }
 
-        private static void ReserFarmersPosition(Game game)
+        private static void ResetFarmersPosition(Game game)
         {
             var farmers = game.Players.SelectMany(p => p.Farmers).AsList();
             game.Players.SelectMany(p => p.Fields).AsList().ForEach(f => f.Farmer = null);

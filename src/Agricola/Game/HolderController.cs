@@ -8,7 +8,7 @@ namespace Agricola.Game
     /// </summary>
     static class HolderController
     {
-        public static List<(CardType cardType, List<Card> cards)> GetAllcards()
+        public static List<(CardType cardType, List<Card> cards)> GetAllCards()
         {
             return GetHolder().Cards;
         }
