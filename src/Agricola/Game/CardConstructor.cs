@@ -561,7 +561,7 @@ namespace Agricola.Game
                 Connection = ActionConnection.And
             });
 
-            cards.Add((new ActionCard()
+            cards.Add(new ActionCard()
             {
                 Name = "Vzít 1 zeleninu do své zásoby",
                 Description = "Vzít 1 zeleninu do své zásoby",
@@ -573,7 +573,7 @@ namespace Agricola.Game
                 },
                 CanPlayAction = (Game game, Player player, ActionData data, int index) => true,
                 Connection = ActionConnection.And
-            }));
+            });
 
             cards.Add(new ActionCard
             {
@@ -621,7 +621,7 @@ namespace Agricola.Game
                 Connection = ActionConnection.And
             });
 
-            cards.Add((new ActionCard()
+            cards.Add(new ActionCard()
             {
                 Name = "Potomstvo i bez volné místnosti v chýši",
                 Description = "Potomstvo i bez volné místnosti v chýši",
@@ -633,7 +633,7 @@ namespace Agricola.Game
                 CanPlayAction = (Game game, Player player, ActionData data, int index) =>
                     GameController.CanGetChild(game, player, data, false),
                 Connection = ActionConnection.And
-            }));
+            });
             
             cards.Add(new ActionCard
             {
@@ -1166,7 +1166,7 @@ namespace Agricola.Game
                     Index = 1,
                     Price = new () { new Clay(3) },
                     VictoryPoints = 1,
-                    OnBreadBake = ((int?, Food)?)(null, new Food(2)),
+                    OnBreadBake = (null, new Food(2)),
                     Convertor = new ()
                     {
                         (new Vegetable(1), new Food(2)),
@@ -1187,7 +1187,7 @@ namespace Agricola.Game
                     Index = 2,
                     Price = new () { new Clay(2) },
                     VictoryPoints = 1,
-                    OnBreadBake = ((int?, Food)?)(null, new Food(2)),
+                    OnBreadBake = (null, new Food(2)),
                     Convertor = new ()
                     {
                         (new Vegetable(1), new Food(2)),
@@ -1208,7 +1208,7 @@ namespace Agricola.Game
                     Index = 1,
                     Price = new () { new Clay(5) },
                     VictoryPoints = 1,
-                    OnBreadBake = ((int?, Food)?)(null, new Food(3)),
+                    OnBreadBake = (null, new Food(3)),
                     Convertor = new ()
                     {
                         (new Vegetable(1), new Food(3)),
@@ -1229,7 +1229,7 @@ namespace Agricola.Game
                     Index = 2,
                     Price = new () { new Clay(4) },
                     VictoryPoints = 1,
-                    OnBreadBake = ((int?, Food)?)(null, new Food(3)),
+                    OnBreadBake = (null, new Food(3)),
                     Convertor = new ()
                     {
                         (new Vegetable(1), new Food(3)),

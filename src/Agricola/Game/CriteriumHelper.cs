@@ -3,7 +3,6 @@ using Agricola.Game.Resources;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms.VisualStyles;
 
 namespace Agricola.Game
 {

@@ -278,7 +278,7 @@ namespace Agricola.Game
 
         public static void PlayGame(Game game)
         {
-            while (game.Round < 15)
+            while (game.Round < GameSetting.MaxRound)
             {
                 PlayRound(game);
                 NextTurn(game);
@@ -391,9 +391,9 @@ namespace Agricola.Game
 
                 var allExchanges = availableFood
                     .Where(f => (int)f.resource.Quantity > 0)
-                    .SelectMany(f => 1.To((int)(f.resource.Quantity)).SelectStrict(_ => f))
+                    .SelectMany(f => 1.To((int)f.resource.Quantity).SelectStrict(_ => f))
                     .AsList();
-                int allFood = allExchanges.Sum(f => (f.food.Quantity).ToInt());
+                int allFood = allExchanges.Sum(f => f.food.Quantity.ToInt());
 
                 if (allFood.SucceedOrEqual(missingFood))
                 {

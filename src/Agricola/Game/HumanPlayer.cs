@@ -95,7 +95,7 @@ namespace Agricola.Game
 
             Semaphore.WaitOne();
 
-            List<Action> res = new List<Action>();
+            List<Action> res;
 
             lock (this)
             {

@@ -4,7 +4,6 @@ using Agricola.Game.Resources;
 using Agricola.Serialization;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 
 namespace Agricola.Game
