@@ -9,23 +9,19 @@ namespace Agricola.GameAI
         public static List<PlayerConstructor> GetAllAI()
         {
             var result = new List<PlayerConstructor>();
-            AINames temp = AINames.Random;
-            result.Add(new PlayerConstructor(temp.ToString(), (string name, int index) =>
+            result.Add(new PlayerConstructor(AINames.Random.ToString(), (string name, int index) =>
             {
                 return new RandomAI(name, index);
             }));
-            temp = AINames.MinMax;
-            result.Add(new PlayerConstructor(temp.ToString(), (string name, int index) =>
+            result.Add(new PlayerConstructor(AINames.MinMax.ToString(), (string name, int index) =>
             {
                 return new MinMaxAI(name, index);
             }));
-            temp = AINames.MonteCarlo;
-            result.Add(new PlayerConstructor(temp.ToString(), (string name, int index) =>
+            result.Add(new PlayerConstructor(AINames.MonteCarlo.ToString(), (string name, int index) =>
             {
                 return new MonteCarloAI(name, index);
             }));
-            temp = AINames.Strategy;
-            result.Add(new PlayerConstructor(temp.ToString(), (string name, int index) =>
+            result.Add(new PlayerConstructor(AINames.Strategy.ToString(), (string name, int index) =>
             {
                 return new StrategyAI(name, index);
             }));

@@ -127,9 +127,9 @@ namespace Agricola.GameAI
                        var data = GetActionData(card, a.Item1, usedPositions);
                        if (data.IsEmpty) { return false; }
 
-                       var getData = data.Get();
-                       getData.Index.MatchVal(i => usedPositions.Add((int)i), null);
-                       return card.CanPlayAction(Game, this, getData, a.Item1);
+                       var actionData = data.Get();
+                       actionData.Index.MatchVal(i => usedPositions.Add((int)i), null);
+                       return card.CanPlayAction(Game, this, actionData, a.Item1);
                    }), usedActions.SelectStrict(a => a.Item1));
         }
 

@@ -124,8 +124,7 @@ namespace Agricola.GameAI
             if (currentHolder.Score != -1 && !forced) return;
 
             currentHolder.NextTurn.ForEach(c => this.CalculateScores(c));
-            var getter = !currentHolder.IsEnemyTurn;
-            currentHolder.Score = getter
+            currentHolder.Score = (!currentHolder.IsEnemyTurn)
                 .MatchVal(_ => currentHolder.NextTurn.Max(turn => turn.Score),
                 _ => currentHolder.NextTurn.Min(t => t.Score));
 

@@ -54,7 +54,7 @@ namespace Agricola.GameAI
                 {
                     PlayedCard = m
                 };
-                for (int i = 0, max = 2; i < max; i++)
+                for (int i = 0; i < 2; i++)
                 {
                     var game = GameController.NewGame(this.ReplacePlayers(record));
                     game.CurrentPlayer.As<RandomAI>().Match(
@@ -69,16 +69,16 @@ namespace Agricola.GameAI
                     tree.Score += score;
                     tree.Scenarios++;
                 }
-                lastNode.Childrens.Add(tree);
+                lastNode.Children.Add(tree);
             });
-            var bestScore = lastNode.Childrens
+            var bestScore = lastNode.Children
                 .Max(c => c.Score / c.Scenarios);
 
-            var best = lastNode.Childrens
+            var best = lastNode.Children
                 .Select(c => (c, c.Score / c.Scenarios))
                 .First(c => c.Item2.SafeEquals(bestScore));
 
-            lastNode.ChoosenPath = best.c;
+            lastNode.ChosenPath = best.c;
             this.PlayedCard = best.c.PlayedCard;
             this.BestLastMove = Math.Max(bestScore, this.BestLastMove);
             return this.PlayedCard;
@@ -95,7 +95,7 @@ namespace Agricola.GameAI
         private MonteCarloTree GetLastTree()
         {
             var tree = this.DecisionTree;
-            while (tree.ChoosenPath.IsNotNull()) tree = tree.ChoosenPath;
+            while (tree.ChosenPath.IsNotNull()) tree = tree.ChosenPath;
             return tree;
         }
     }

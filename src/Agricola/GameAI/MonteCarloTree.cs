@@ -18,7 +18,7 @@ namespace Agricola.GameAI
             this.Round = round;
             this.Score = 0;
             this.Scenarios = 0;
-            this.Childrens = new List<MonteCarloTree>();
+            this.Children = new List<MonteCarloTree>();
         }
 
         /// <summary>
@@ -46,12 +46,12 @@ namespace Agricola.GameAI
         public int Scenarios { get; set; }
 
         /// <summary>
-        /// Gets or sets the childrens.
+        /// Gets or sets the children.
         /// </summary>
         /// <value>
-        /// The childrens.
+        /// The children.
         /// </value>
-        public List<MonteCarloTree> Childrens { get; set; }
+        public List<MonteCarloTree> Children { get; set; }
 
         /// <summary>
         /// Gets or sets the played card.
@@ -62,12 +62,12 @@ namespace Agricola.GameAI
         public CardRecord PlayedCard { get; set; }
 
         /// <summary>
-        /// Gets or sets the choosen path.
+        /// Gets or sets the chosen path.
         /// </summary>
         /// <value>
-        /// The choosen path.
+        /// The chosen path.
         /// </value>
-        public MonteCarloTree ChoosenPath { get; set; }
+        public MonteCarloTree ChosenPath { get; set; }
 
     }
 }
