@@ -2,7 +2,6 @@ using Agricola.Game.Resources;
 using Agricola.GraphicTools;
 using System;
 using System.Drawing;
-using System.Text.Json;
 using System.Windows.Forms;
 
 namespace Agricola

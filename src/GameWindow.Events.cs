@@ -11,7 +11,6 @@ namespace Agricola
     using System.ComponentModel;
     using System.Drawing;
     using System.Linq;
-    using System.Text.Json.Serialization;
     using System.Windows.Forms;
     using Card = Agricola.GraphicTools.Card;
 
@@ -47,7 +46,7 @@ namespace Agricola
         private void SmallEquipmentDeck_Click(object sender, EventArgs e)
         {
             var board = PlayersBoardHolders.First(h => h.Index.SafeEquals(Index));
-            CardVisualizer.ShowCards(true, board.SmallEquipmnetHandCards.Select(c => c.Item1).ToArray());
+            CardVisualizer.ShowCards(true, board.SmallEquipmentHandCards.Select(c => c.Item1).ToArray());
         }
 
         private void ProfessionDeck_Click(object sender, EventArgs e)

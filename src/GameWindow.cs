@@ -388,30 +388,30 @@ namespace Agricola
 
         private void AddFarmer(PictureBox basePicture, Card card, int index)
         {
-            var fence = new PictureBox();
-            fence.Location = card.Location + new Size(card.Size.Width / 2, card.Size.Height / 2);
-            fence.BackColor = basePicture.BackColor;
-            fence.Image = basePicture.Image;
-            fence.Size = basePicture.Size;
-            fence.Visible = false;
-            fence.Enabled = false;
-            this.Controls.Add(fence);
-            Farmers[index].Add(fence);
-            fence.BringToFront();
+            var farmer = new PictureBox();
+            farmer.Location = card.Location + new Size(card.Size.Width / 2, card.Size.Height / 2);
+            farmer.BackColor = basePicture.BackColor;
+            farmer.Image = basePicture.Image;
+            farmer.Size = basePicture.Size;
+            farmer.Visible = false;
+            farmer.Enabled = false;
+            this.Controls.Add(farmer);
+            Farmers[index].Add(farmer);
+            farmer.BringToFront();
         }
 
         private void AddBarn(PictureBox basePicture, Card card, int index)
         {
-            var fence = new PictureBox();
-            fence.Location = card.Location + new Size(card.Size.Width / 2, card.Size.Height / 2);
-            fence.BackColor = basePicture.BackColor;
-            fence.Image = basePicture.Image;
-            fence.Size = basePicture.Size;
-            fence.Visible = false;
-            fence.Enabled = false;
-            this.Controls.Add(fence);
-            Barns[index].Add(fence);
-            fence.BringToFront();
+            var barn = new PictureBox();
+            barn.Location = card.Location + new Size(card.Size.Width / 2, card.Size.Height / 2);
+            barn.BackColor = basePicture.BackColor;
+            barn.Image = basePicture.Image;
+            barn.Size = basePicture.Size;
+            barn.Visible = false;
+            barn.Enabled = false;
+            this.Controls.Add(barn);
+            Barns[index].Add(barn);
+            barn.BringToFront();
         }
 
 

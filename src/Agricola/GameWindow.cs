@@ -126,10 +126,10 @@ namespace Agricola
 
 		private PlayersBoardHolder SetPlayerBoard(PlayerBoardRecord playerBoard) => new PlayersBoardHolder(playerBoard.Index)
 		{
-			SmallEquipmnetHandCards = GetPlayerCardsByType(playerBoard.Hand, CardType.SmallEquipment),
+			SmallEquipmentHandCards = GetPlayerCardsByType(playerBoard.Hand, CardType.SmallEquipment),
 			ProfessionHandCards = GetPlayerCardsByType(playerBoard.Hand, CardType.Profession),
 
-			SmallEquipmnetCards = GetPlayerCardsByType(playerBoard.PlayedCards, CardType.SmallEquipment),
+			SmallEquipmentCards = GetPlayerCardsByType(playerBoard.PlayedCards, CardType.SmallEquipment),
 			ProfessionCards = GetPlayerCardsByType(playerBoard.PlayedCards, CardType.Profession),
 			BigEquipmentCards = GetPlayerCardsByType(playerBoard.PlayedCards, CardType.BigEquipment),
 			FieldCards = GetPlayerFields(playerBoard),
@@ -182,7 +182,7 @@ namespace Agricola
 			PlayerProfessionCards.Concat(PlayerBigEquipmentCards, PlayerSmallEquipmentCards).ForEach(c => c.MainCard = null);
 			playerBoard.ProfessionCards.ForEachWithIndex((c, i) => SetCard(PlayerProfessionCards, c.Item1, c.Item2, i));
 			playerBoard.BigEquipmentCards.ForEachWithIndex((c, i) => SetCard(PlayerBigEquipmentCards, c.Item1, c.Item2, i));
-			playerBoard.SmallEquipmnetCards.ForEachWithIndex((c, i) => SetCard(PlayerSmallEquipmentCards, c.Item1, c.Item2, i));
+			playerBoard.SmallEquipmentCards.ForEachWithIndex((c, i) => SetCard(PlayerSmallEquipmentCards, c.Item1, c.Item2, i));
 			playerBoard.Resources
 				.Where(r => !r.Type.In(ResourceType.Sheep, ResourceType.Pig, ResourceType.Cow))
 				.ForEachWithIndex((r, i) =>
@@ -219,7 +219,7 @@ namespace Agricola
 			{
 				f.Item2.FieldType.MatchVal(t =>
 				{
-					GetCard(f.Item2).Image = (Image)t.Match<FieldType, Bitmap>(_ => Resources.field,
+					GetCard(f.Item2).Image = t.Match<FieldType, Bitmap>(_ => Resources.field,
 						(FieldType.WooodenHouse, _ => Resources.woodenHouse),
 						(FieldType.ClayHouse, _ => Resources.clayHouse),
 						(FieldType.StoneHouse, _ => Resources.stoneHouse),
@@ -232,7 +232,7 @@ namespace Agricola
 					var fence = Fences[i - 1];
 					fence.Visible = true;
 					var isHorizontal = f.Item2.Position.PrecedeOrEqual(20);
-					fence.Image = (Image)index.Match<int, Bitmap>(
+					fence.Image = index.Match<int, Bitmap>(
 						_ => isHorizontal.Match(
 							t => Resources.blue_fence,
 							ff => Resources.blue_fence_vertical),

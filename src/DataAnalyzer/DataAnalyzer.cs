@@ -11,7 +11,7 @@ namespace Agricola.DataAnalyzer
 {
     static class DataAnalyzer
     {
-        public static void AnalalyzeData(string directoryName, string resultName, bool normalizeData)
+        public static void AnalyzeData(string directoryName, string resultName, bool normalizeData)
         {
             Console.WriteLine($"Started processing {directoryName}");
 
@@ -51,7 +51,7 @@ namespace Agricola.DataAnalyzer
             {
                 var game = GameController.NewGame(record);
 
-                var scoreTabel = game.Players.ToDictionary(p => $"{p.Name}-{p.Index}", p => ScoreTable.GetScore(p));
+                var scoreTable = game.Players.ToDictionary(p => $"{p.Name}-{p.Index}", p => ScoreTable.GetScore(p));
 
                 var playerCountRoundScore = game.GameRecord.Rounds
                     .Where(r => r.RoundNumber.SafeNotEquals(0))
@@ -90,7 +90,7 @@ namespace Agricola.DataAnalyzer
 
                     var playedRound = playerCountRoundScore[index];
 
-                    var playerScore = scoreTabel.GetVal($"{player}-{groups[2].Value.ToInt().GetOrElse(_ => playerIndexes[index])}").GetOrZero();
+                    var playerScore = scoreTable.GetVal($"{player}-{groups[2].Value.ToInt().GetOrElse(_ => playerIndexes[index])}").GetOrZero();
 
                     playerData.Cards.SetOrUpdate(
                         card,
@@ -114,8 +114,8 @@ namespace Agricola.DataAnalyzer
                     {
                         double roundScore = 0;
 
-                        allCards.ForEach(card => playerData.Value.Cards.Get(card, i).Match(f => roundScore += f.AvarageScore));
-                        allCards.ForEach(card => playerData.Value.Cards.Get(card, i).Match(f => f.FinalScore = 100 * f.AvarageScore / roundScore));
+                        allCards.ForEach(card => playerData.Value.Cards.Get(card, i).Match(f => roundScore += f.AverageScore));
+                        allCards.ForEach(card => playerData.Value.Cards.Get(card, i).Match(f => f.FinalScore = 100 * f.AverageScore / roundScore));
                     });
                 }
             }
@@ -153,10 +153,10 @@ namespace Agricola.DataAnalyzer
                 table.Add(new List<string>());
             }
 
-            var directoryNames = new System.Text.RegularExpressions.Regex($@"{System.Text.RegularExpressions.Regex.Escape(directoryName)}---(\d+)");
+            var resultNamePattern = new System.Text.RegularExpressions.Regex($@"{System.Text.RegularExpressions.Regex.Escape(directoryName)}---(\d+)");
 
             var freeIndex = GetNextIndex(fileNames
-                .Select(n => directoryNames.Match(n).Groups[1].Value.ToInt())
+                .Select(n => resultNamePattern.Match(n).Groups[1].Value.ToInt())
                 .Flatten()
                 .AsList());
 

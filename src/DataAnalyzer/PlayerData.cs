@@ -31,11 +31,11 @@ namespace Agricola.DataAnalyzer
 
         public int GamesCount { get; set; }
 
-        public double AvarageScore => (double)TotalScore / GamesCount;
+        public double AverageScore => (double)TotalScore / GamesCount;
 
         public double FinalScore
         {
-            get => FinalScoreValue.GetOrElse(_ => AvarageScore);
+            get => FinalScoreValue.GetOrElse(_ => AverageScore);
             set => FinalScoreValue = value.ToNullableOption();
         }
 

@@ -6,7 +6,6 @@ using Agricola.Serialization;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using static Agricola.GameWindow;
 
 namespace Agricola
 {
@@ -25,9 +24,9 @@ namespace Agricola
 
             public Int32 Index { get; set; }
             public List<(Card, CardRecord)> BigEquipmentCards { get; set; }
-            public List<(Card, CardRecord)> SmallEquipmnetCards { get; set; }
+            public List<(Card, CardRecord)> SmallEquipmentCards { get; set; }
             public List<(Card, CardRecord)> ProfessionCards { get; set; }
-            public List<(Card, CardRecord)> SmallEquipmnetHandCards { get; set; }
+            public List<(Card, CardRecord)> SmallEquipmentHandCards { get; set; }
             public List<(Card, CardRecord)> ProfessionHandCards { get; set; }
             public List<(Card, CardRecord)> FieldCards { get; set; }
             public List<Resource> Resources { get; set; }

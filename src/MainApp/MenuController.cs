@@ -5,7 +5,6 @@ using Agricola.Menus;
 using Agricola.Serialization;
 using System;
 using System.Collections.Generic;
-using System.Security.Authentication;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -59,9 +58,9 @@ namespace Agricola
             MainForm.Controls.Add(LoadGameWindow);
         }
 
-        public static void StartGame(Int32 numberOfplayers = 1, bool setWindow = true)
+        public static void StartGame(Int32 numberOfPlayers = 1, bool setWindow = true)
         {
-            var thread = StartGame(_ => Game.GameController.NewGameWithPlayer(numberOfplayers), setWindow);
+            var thread = StartGame(_ => Game.GameController.NewGameWithPlayer(numberOfPlayers), setWindow);
             MainForm.Threads.Add(thread);
             thread.Start();
         }

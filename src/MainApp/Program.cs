@@ -17,7 +17,7 @@ namespace Agricola
             }
             else
             {
-                ConsoleController.ProccessCommand(args.MkString(" "));
+                ConsoleController.ProcessCommand(args.MkString(" "));
             }
         }
     }

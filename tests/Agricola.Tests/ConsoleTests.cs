@@ -22,7 +22,7 @@ namespace Agricola.Tests
             Console.SetIn(new StringReader(input));
             try
             {
-                var run = Task.Run(() => ConsoleController.ProccessCommand(request));
+                var run = Task.Run(() => ConsoleController.ProcessCommand(request));
                 Assert.True(run.Wait(TimeSpan.FromMinutes(3)), $"'{request}' did not finish:\n{output}");
             }
             finally

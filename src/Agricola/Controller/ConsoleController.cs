@@ -13,7 +13,7 @@ namespace Agricola
 {
     static class ConsoleController
     {
-        public static void ProccessCommand(string request)
+        public static void ProcessCommand(string request)
         {
             var commands = GetCommands(request);
 
@@ -37,14 +37,14 @@ namespace Agricola
                     return;
                 }
 
-                ProccessCommand(command);
+                ProcessCommand(command);
 
                 commands.Remove(command);
             }
         }
         
 
-        private static void ProccessCommand(Command command)
+        private static void ProcessCommand(Command command)
         {
             switch(command.Type)
             {
@@ -80,14 +80,14 @@ namespace Agricola
 
             folders.ForEach(folder =>
             {
-                DataAnalyzer.DataAnalyzer.AnalalyzeData(folder, folder, normalizeData);
+                DataAnalyzer.DataAnalyzer.AnalyzeData(folder, folder, normalizeData);
             });
         }
 
         private static void StartGame(Command command)
         {
             command.Args = command.Args.SelectStrict(a => a.ToLowerInvariant());
-            var paralell = command.Args
+            var parallel = command.Args
                 .FirstOption(a => a.StartsWith("pa"))
                 .Map(a => a.Remove(0, 2).ToInt())
                 .Flatten()
@@ -102,7 +102,7 @@ namespace Agricola
             var gameNumber = command.Args.FirstOption(a => a.StartsWith("ga"))
                 .Map(a => a.Remove(0, 2).ToInt())
                 .Flatten()
-                .GetOrElse(_ => paralell);
+                .GetOrElse(_ => parallel);
 
             var numberOfPlayers = numberOfPlayersSetting.GetOrElse(u => new Random().Next(1, 6));
 
@@ -116,7 +116,7 @@ namespace Agricola
 
             var playedGames = 0;
 
-            var threads = 1.To(paralell)
+            var threads = 1.To(parallel)
                 .SelectStrict(index => new Thread(u =>
                 {
                     int gameIndex;
@@ -147,7 +147,7 @@ namespace Agricola
                     }
                 }));
 
-            Console.WriteLine($"Starting {paralell} games in parallel");
+            Console.WriteLine($"Starting {parallel} games in parallel");
 
             threads.ForEach(t => t.Start());
 
@@ -170,13 +170,11 @@ namespace Agricola
 
             var aiName = name.ParseEnum<AINames>();
 
-            var aiData = new AIData
+            return new AIData
             {
                 Name = aiName.GetOrElse(_ => AINames.Random).ToString(),
                 Position = aiName.HasValue.MatchVal(t => position, f => -1)
             };
-
-            return aiData;
         }
 
         private static string RequestNewCommand()
@@ -190,11 +188,11 @@ namespace Agricola
         {
             var result = new List<Command>();
 
-            var params1 = request.Split(new []{ ' ' }, StringSplitOptions.RemoveEmptyEntries).AsList();
+            var parameters = request.Split(new []{ ' ' }, StringSplitOptions.RemoveEmptyEntries).AsList();
 
-            var parts = params1.Partition(p => p.StartsWith("-")).Item2;
+            var commandNames = parameters.Partition(p => p.StartsWith("-")).Item2;
 
-            if(params1.IsEmpty() || !parts.All(c => c.ParseEnum<CommandType>().HasValue) || params1.FirstOrDefault().StartsWith("-"))
+            if(parameters.IsEmpty() || !commandNames.All(c => c.ParseEnum<CommandType>().HasValue) || parameters.FirstOrDefault().StartsWith("-"))
             {
                 Console.WriteLine("Command is empty or contain unvalid data.");
 
@@ -202,9 +200,9 @@ namespace Agricola
             }
 
             Command command = null;
-            while (params1.Count > 0)
+            while (parameters.Count > 0)
             {
-                var param = params1.FirstOrDefault();
+                var param = parameters.FirstOrDefault();
 
                 param.StartsWith("-")
                     .Match(t => command.Args.Add(param.Remove(0, 1)),
@@ -214,7 +212,7 @@ namespace Agricola
                             result.Add(command);
                         });
 
-                params1.Remove(param);                
+                parameters.Remove(param);                
             }
 
             return result;

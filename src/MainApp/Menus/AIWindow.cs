@@ -17,7 +17,7 @@ namespace Agricola.Menus
             Seats = new List<ComboBox> { AI1, AI2, AI3, AI4, AI5 };
             Seats.ForEach(s =>
             {
-                s.Items.AddRange(AIHolder.GetAllAINames().Select(n => (Object)n.ToString()).ToArray());
+                s.Items.AddRange(AIHolder.GetAllAINames().Select(n => n.ToString()).ToArray());
                 s.SelectedIndex = 0;
             });
             SetSeatsVisibility();
